@@ -1,0 +1,670 @@
+public partial class GameScene : BaseScreen, IValueStore
+{
+    public override void Draw(Graphics a)
+    {
+        sceneState = 0;
+        if (!kq)
+            return;
+        string marker = StringDecryptor.Decrypt("", 58124);
+        Dialogs.q(marker, 1);
+        if (isFreez || (isUseFreez && global::av.ahc == null))
+        {
+            freezeTimer++;
+            if ((freezeTimer < 30 && freezeTimer >= 0 && Dialogs.bmg % 4 == 0) || ((freezeTimer >= 30 && freezeTimer <= 50) && Dialogs.bmg % 3 == 0) || freezeTimer > 50)
+            {
+                a.q(16777215);
+                a.p(0, 0, Dialogs.bmm, Dialogs.bmn);
+                if (freezeTimer > 50)
+                {
+                    if (isUseFreez)
+                    {
+                        isUseFreez = false;
+                        freezeTimer = 0;
+                        if (activeRongThan)
+                            bl(respawnX, respawnY);
+                        else
+                            bm();
+                    }
+                    de(a);
+                    a.b(-cameraX, -cameraY);
+                    a.b(0, Dialogs.dj);
+                    Player.k().ez(a);
+                    Clock.z(a);
+                    ResetScreenRect(a);
+                    dg(a);
+                }
+                return;
+            }
+        }
+        Dialogs.q(StringDecryptor.Decrypt("", 58074), 1);
+        Dialogs.aa(a);
+        if (isRongThanXuatHien || isFireWorks)
+        {
+            if (GameState.bd != 3)
+                ck(a);
+        }
+        Dialogs.q(StringDecryptor.Decrypt("", 58034), 1);
+        if (shakeFrames > 0)
+        {
+            a.b(-cameraX + ks[shakeFrames % ks.Length], -cameraY + kt[shakeFrames % kt.Length]);
+            shakeFrames--;
+        }
+        else
+        {
+            a.b(-cameraX, -cameraY);
+        }
+        if (isSuperPower)
+        {
+            int shakeX = Dialogs.bmg % 3 != 0 ? -3 : 3;
+            a.b(shakeX, 0);
+        }
+        au.t(a);
+        ax.e(a);
+        GameState.s(a);
+        GameState.u(a);
+        for (int i = 0; i < characters.c(); i++)
+        {
+            Player character = (Player)characters.d(i);
+            if (character.isMabuHold && GameState.ba == 128)
+                character.cr(a, character.asy, character.asz, 0);
+        }
+        if (Player.k().isMabuHold && GameState.ba == 128)
+            Player.k().cr(a, Player.k().asy, Player.k().asz, 0);
+        cj(a, 2);
+        if (Player.k().cmdMenu != null && Dialogs.blj)
+        {
+            if (BaseScreen.sz == 20)
+                a.af(hk, Player.k().cmdMenu.x + cameraX, Player.k().cmdMenu.y + cameraY, Graphics.adz | Graphics.aea);
+            else
+                a.af(hj, Player.k().cmdMenu.x + cameraX, Player.k().cmdMenu.y + cameraY, Graphics.adz | Graphics.aea);
+        }
+        Dialogs.q(StringDecryptor.Decrypt("", 61021), 1);
+        Dialogs.q(StringDecryptor.Decrypt("", 61330), 1);
+        au.w(a);
+        for (int i = 0; i < az.t.c(); i++)
+            ((az)az.t.d(i)).ez(a);
+        for (int i = 0; i < ec.aom.c(); i++)
+            ((ec)ec.aom.d(i)).b(a);
+        for (int i = 0; i < npcs.c(); i++)
+        {
+            Npc npc = (Npc)npcs.d(i);
+            if (npc.cHP > 0)
+                npc.cl(a);
+        }
+        for (int i = 0; i < npcs.c(); i++)
+            ((Npc)npcs.d(i)).ez(a);
+        a.b(0, Dialogs.dj);
+        Dialogs.q(StringDecryptor.Decrypt("", 62805), 1);
+        Dialogs.q(StringDecryptor.Decrypt("", 63373), 1);
+        for (int i = 0; i < characters.c(); i++)
+        {
+            Player character = null;
+            try
+            {
+                character = (Player)characters.d(i);
+            }
+            catch (System.Exception exception)
+            {
+                b.c(StringDecryptor.Decrypt("", 61504) + exception.ToString());
+            }
+            if (character != null && (!Dialogs.bna.isShow || !Dialogs.bna.gw()) && character.isShadown)
+                character.cl(a);
+        }
+        Player.k().cl(a);
+        ax.f(a);
+        for (int i = 0; i < mobs.c(); i++)
+            ((Mob)mobs.d(i)).ez(a);
+        for (int i = 0; i < ec.aom.c(); i++)
+            ((ec)ec.aom.d(i)).c(a);
+        for (int i = 0; i < characters.c(); i++)
+        {
+            Player character = null;
+            try
+            {
+                character = (Player)characters.d(i);
+            }
+            catch (System.Exception)
+            {
+            }
+            if (character != null && (!Dialogs.bna.isShow || !Dialogs.bna.gw()))
+                character.ez(a);
+        }
+        Player.k().ez(a);
+        if (Player.k().skillPaint != null && Player.k().bx() != null && Player.k().indexSkill < Player.k().bx().Length)
+        {
+            Player.k().ct(a);
+            Player.k().bf(a);
+        }
+        for (int i = 0; i < characters.c(); i++)
+        {
+            Player character = null;
+            try
+            {
+                character = (Player)characters.d(i);
+            }
+            catch (System.Exception exception)
+            {
+                b.c(StringDecryptor.Decrypt("", 58549) + exception.ToString());
+            }
+            if (character != null && (!Dialogs.bna.isShow || !Dialogs.bna.gw()) && (character.skillPaint != null && character.bx() != null && character.indexSkill < character.bx().Length))
+            {
+                character.ct(a);
+                character.bf(a);
+            }
+        }
+        for (int i = 0; i < effects.c(); i++)
+            ((Actor)effects.d(i)).c(a);
+        a.b(0, -Dialogs.dj);
+        Dialogs.q(StringDecryptor.Decrypt("", 57673), 1);
+        dn(a);
+        Dialogs.q(StringDecryptor.Decrypt("", 61182), 1);
+        Dialogs.q(StringDecryptor.Decrypt("", 62457), 1);
+        Dialogs.q(StringDecryptor.Decrypt("", 60908), 1);
+        ci(a);
+        cj(a, 3);
+        for (int i = 0; i < npcs.c(); i++)
+            ((Npc)npcs.d(i)).d(a);
+        ax.g(a);
+        for (int i = 0; i < npcs.c(); i++)
+        {
+            Npc npc = (Npc)npcs.d(i);
+            if (npc.chatInfo != null && npc != null)
+                npc.chatInfo.b(a, npc.asy, npc.asz - npc.atb - Dialogs.dj, npc.cdir);
+        }
+        for (int i = 0; i < characters.c(); i++)
+        {
+            Player character = null;
+            try
+            {
+                character = (Player)characters.d(i);
+            }
+            catch (System.Exception)
+            {
+            }
+            if (character != null && character.chatInfo != null)
+                character.chatInfo.b(a, character.asy, character.asz - character.atb, character.cdir);
+        }
+        if (Player.k().chatInfo != null)
+            Player.k().chatInfo.b(a, Player.k().asy, Player.k().asz - Player.k().atb, Player.k().cdir);
+        au.u(a);
+        for (int i = 0; i < GameState.bm.c(); i++)
+        {
+            bs background = (bs)GameState.bm.d(i);
+            if (background.idImage != -1 && background.layer > 3)
+                background.g(a);
+        }
+        df.k(a);
+        if (GameState.ba == 120)
+        {
+            if (percentMabu != 100)
+            {
+                int barWidth = percentMabu * Graphics.ap(im) / 100;
+                a.af(im, GameState.bks / 2 - Graphics.ap(im) / 2, 220, 0);
+                a.f(GameState.bks / 2 - Graphics.ap(im) / 2, 220, barWidth, 10);
+                a.af(ij, GameState.bks / 2 - Graphics.ap(im) / 2, 220, 0);
+                a.f(0, 0, Dialogs.bmm, Dialogs.bmn);
+            }
+            if (mabuEff)
+            {
+                tMabuEff++;
+                if (Dialogs.bmg % 3 == 0)
+                    ax.a(new Effect(19, global::fs.q(GameState.bks / 2 - 50, GameState.bks / 2 + 50), 340, 2, 1, -1));
+                if (Dialogs.bmg % 15 == 0)
+                    ax.a(new Effect(18, global::fs.q(GameState.bks / 2 - 5, GameState.bks / 2 + 5), global::fs.q(300, 320), 2, 1, -1));
+                if (tMabuEff == 100)
+                    bh(GameState.bks / 2, 300);
+                if (tMabuEff == 110)
+                {
+                    tMabuEff = 0;
+                    mabuEff = false;
+                }
+            }
+        }
+        au.g(a);
+        bool drawClouds = true;
+        for (int i = 0; i < au.afy.c(); i++)
+        {
+            if (((au)au.afy.d(i)).typeEff == 0)
+            {
+                drawClouds = false;
+                break;
+            }
+        }
+        if (Graphics.aep <= 1 || Main.abg || Main.abh)
+            drawClouds = false;
+        if (drawClouds && !isRongThanXuatHien)
+        {
+            int cloudCount = GameState.bks / (Graphics.ap(GameState.cn) + 50);
+            if (cloudCount <= 0)
+                cloudCount = 1;
+            if (GameState.bku != 28)
+            {
+                for (int i = 0; i < cloudCount; i++)
+                {
+                    int cloudX = 100 + i * (Graphics.ap(GameState.cn) + 50) - cameraX / 2;
+                    int cloudY = -20;
+                    int cloudWidth = Graphics.ap(GameState.cn);
+                    if (cloudX + cloudWidth >= cameraX && cloudX <= cameraX + Dialogs.bmm && (cloudY + Graphics.aq(GameState.cn) >= cameraY && cloudY <= cameraY + Dialogs.bmn))
+                        a.af(GameState.cn, 100 + i * (Graphics.ap(GameState.cn) + 50) - cameraX / 2, cloudY, 0);
+                }
+            }
+        }
+        Clock.z(a);
+        Dialogs.q(StringDecryptor.Decrypt("", 61271), 1);
+        Dialogs.q(StringDecryptor.Decrypt("", 62768), 1);
+        Dialogs.q(StringDecryptor.Decrypt("", 63610), 1);
+        cv(a);
+        Dialogs.q(StringDecryptor.Decrypt("", 57649), 1);
+        if (!isHudHidden && kl == 1 && !Dialogs.bna.isShow)
+            de(a);
+        ResetScreenRect(a);
+        if (!isHudHidden)
+        {
+            Dialogs.q(StringDecryptor.Decrypt("", 59443), 1);
+            Dialogs.q(StringDecryptor.Decrypt("", 61733), 1);
+            a.b(-a.d(), -a.e());
+            if (GameState.ba == 128 || GameState.ba == 127)
+            {
+                if (freezeBarValue != 0)
+                {
+                    int barX = 30;
+                    int barY = 200;
+                    a.q(0);
+                    a.p(barX - 27, barY - 112, 54, 8);
+                    a.q(16711680);
+                    a.f(barX - 25, barY - 110, freezeBarValue, 4);
+                    a.p(barX - 25, barY - 110, 50, 4);
+                    a.f(0, 0, 3000, 3000);
+                    Messenger.adt.l(a, StringDecryptor.Decrypt("", 62110), barX, barY - 112 + 10, 2, Messenger.aa);
+                }
+            }
+            if (Player.k().isFusion)
+            {
+                Player.k().tFusion++;
+                if (Dialogs.bmg % 3 == 0)
+                {
+                    a.q(16777215);
+                    a.p(0, 0, Dialogs.bmm, Dialogs.bmn);
+                }
+                if (Player.k().tFusion >= 100)
+                    Player.k().eh();
+            }
+            for (int i = 0; i < characters.c(); i++)
+            {
+                Player character = null;
+                try
+                {
+                    character = (Player)characters.d(i);
+                }
+                catch (System.Exception)
+                {
+                }
+                if (character != null && character.isFusion && Player.db(character))
+                {
+                    character.tFusion++;
+                    if (Dialogs.bmg % 3 == 0)
+                    {
+                        a.q(16777215);
+                        a.p(0, 0, Dialogs.bmm, Dialogs.bmn);
+                    }
+                    if (character.tFusion >= 100)
+                        character.eh();
+                }
+            }
+            Dialogs.bnk.j(a);
+            Dialogs.q(StringDecryptor.Decrypt("", 63104), 1);
+            Dialogs.q(StringDecryptor.Decrypt("", 58976), 1);
+            ResetScreenRect(a);
+            dg(a);
+            Dialogs.q(StringDecryptor.Decrypt("", 61137), 1);
+            ResetScreenRect(a);
+            if (Dialogs.blj && Dialogs.blk)
+                cx(a);
+            ResetScreenRect(a);
+            et(a);
+            if (!Dialogs.bna.isShow && Dialogs.bne == null && global::av.ahc == null && global::av.ahd == null && Dialogs.bmy.Equals(activeScene))
+            {
+                base.Draw(a);
+                if (BaseScreen.ta == 1 && cmdMenu != null)
+                    a.af(Actor.akf, cmdMenu.x + 7, cmdMenu.y + 15, 3);
+            }
+            ResetScreenRect(a);
+            int listTop = 100 + (Player.ato.c() == 0 ? 0 : statusIcons.c() * 12);
+            if (Player.k().clan != null)
+            {
+                int leftCount = 0;
+                int rightCount = 0;
+                int maxRows = (Dialogs.bmn - 100 - 60) / 12;
+                for (int i = 0; i < characters.c(); i++)
+                {
+                    Player member = (Player)characters.d(i);
+                    if (member.clanID != -1 && member.clanID == Player.k().clan.ID)
+                    {
+                        if (member.bz() && member.asy < Player.k().asy)
+                        {
+                            int leftRows = maxRows;
+                            if (Player.ato.c() != 0)
+                                leftRows -= statusIcons.c();
+                            if (leftCount <= leftRows)
+                            {
+                                Messenger.an.l(a, member.cName, 20, listTop - 12 + leftCount * 12, Messenger.acv, Messenger.ak);
+                                member.ch(a, 10, listTop + leftCount * 12 - 5);
+                                leftCount++;
+                            }
+                        }
+                        else if (member.bz() && member.asy > Player.k().asy && rightCount <= maxRows)
+                        {
+                            Messenger.an.l(a, member.cName, Dialogs.bmm - 25, listTop - 12 + rightCount * 12, Messenger.acw, Messenger.ak);
+                            member.ch(a, Dialogs.bmm - 15, listTop + rightCount * 12 - 5);
+                            rightCount++;
+                        }
+                    }
+                }
+            }
+            ChatPanel.d().k(a);
+            if (jm && !Dialogs.bna.isShow && Dialogs.bmg % 4 == 0)
+                a.af(Actor.akf, cmdMenu.x + 15, cmdMenu.y + 30, Graphics.aee | Graphics.adz);
+            if (isSuperPower)
+            {
+                dxPower += 5;
+                if (tPower >= 0)
+                    tPower += dxPower;
+                global::fs.h(StringDecryptor.Decrypt("", 59422) + xPower);
+                if (tPower < 0)
+                {
+                    tPower--;
+                    if (tPower == -20)
+                    {
+                        isSuperPower = false;
+                        tPower = 0;
+                        dxPower = 0;
+                    }
+                }
+                else
+                {
+                    if (xPower - tPower <= 0 && tPower >= GameState.bks)
+                        tPower = -1;
+                    else if (tPower > 0)
+                    {
+                        a.q(16777215);
+                        if (!Dialogs.blg)
+                            a.az(0, 0, Dialogs.bmm, Dialogs.bmn, 0, 0);
+                        else
+                            a.p(0, 0, Dialogs.bmm, Dialogs.bmn);
+                    }
+                    else
+                        tPower = -1;
+                }
+            }
+            for (int i = 0; i < Player.ato.c(); i++)
+                ((StatusIcon)Player.ato.d(i)).h(a, cmdMenu.x + 32 + i * 24, 55);
+            for (int i = 0; i < statusIcons.c(); i++)
+                ((StatusIcon)statusIcons.d(i)).i(a, cmdMenu.x + (Player.ato.c() == 0 ? 25 : 5), (Player.ato.c() == 0 ? 45 : 90) + i * 12);
+            cm(a);
+            if (eg.oe == 1)
+            {
+                long time = Clock.l() + timeOffset;
+                Messenger.adt.l(a, TimeFormatter.i(time), 10, Dialogs.bmn - 65, 0, Messenger.aa);
+            }
+            if (!oy.Equals(string.Empty))
+            {
+                for (int i = 0; i < bac.Length; i++)
+                    Messenger.adt.l(a, bac[i], 5, 85 + i * 18, 0, Messenger.aa);
+            }
+        }
+    }
+    private void cm(Graphics a)
+    {
+        if (@or != 0)
+        {
+            string numbers = string.Empty;
+            for (int i = 0; i < winnumber.Length; i++)
+                numbers = numbers + randomNumber[i] + StringDecryptor.Decrypt("", 59430);
+            df.g(a, 20, 45, 95, 35, 16777215, false);
+            Messenger.aa.h(a, eg.i, 68, 50, 2);
+            Messenger.aa.h(a, numbers + string.Empty, 68, 65, 2);
+        }
+    }
+    private void cn(IMetricSource target)
+    {
+        if (target != null)
+        {
+            if (ku <= 0)
+            {
+                ku = 10;
+                int targetX = target.GetFirstMetric();
+                int range = 0;
+                int distance = global::fs.v(Player.k().asy - targetX);
+                if (distance <= 80)
+                    range = 1;
+                else if (distance > 80 && distance <= 200)
+                    range = 2;
+                else if (distance > 200 && distance <= 400)
+                    range = 3;
+                else
+                    range = 4;
+                global::fs.h(StringDecryptor.Decrypt("", 58293) + range);
+                if (target.Equals(Player.k().mobFocus) || ((target.Equals(Player.k().charFocus) && Player.k().dt(Player.k().charFocus))))
+                {
+                    global::bl.a(135, target.GetFirstMetric(), target.GetSecondMetric(), range);
+                    return;
+                }
+                if (target.Equals(Player.k().npcFocus) || target.Equals(Player.k().itemFocus) || target.Equals(Player.k().charFocus))
+                    global::bl.a(136, target.GetFirstMetric(), target.GetSecondMetric(), range);
+            }
+        }
+    }
+    private void co()
+    {
+        if (ku > 0)
+            ku = ku - 1;
+        if (!clickMoving)
+            return;
+        clickMoving = false;
+        IMetricSource target = av(jf, jg);
+        if (target != null)
+        {
+            if (!target.Equals(Player.k().npcFocus) || GameState.ba != 51)
+                return;
+        }
+        global::bl.a(134, jf, jg + Dialogs.dj / 2, 3);
+    }
+    private void cp(Graphics a)
+    {
+        int offset = 10;
+        dz task = Player.k().taskMaint;
+        if (task != null && task.taskId == 0 && (task.index != 1 && task.index < 6 || task.index == 0))
+            return;
+        for (int i = 0; i < GameState.bk.c(); i++)
+        {
+            Popup exit = (Popup)GameState.bk.d(i);
+            if (exit.minY == 0 || exit.maxY >= GameState.bkt - 24)
+            {
+                if (exit.maxY <= GameState.bkt / 2)
+                {
+                    int arrowX = exit.minX + (exit.maxX - exit.minX) / 2;
+                    int arrowY = exit.minY + (exit.maxY - exit.minY) / 2 + runArrow;
+                    if (Dialogs.blj)
+                        arrowY = exit.maxY + (exit.maxY - exit.minY) + runArrow + offset;
+                    a.x(arrowSprite, 0, 0, 13, 16, 6, arrowX, arrowY, global::fw.g);
+                }
+                else if (exit.minY >= GameState.bkt / 2)
+                    a.x(arrowSprite, 0, 0, 13, 16, 4, exit.minX + (exit.maxX - exit.minX) / 2, exit.minY - 12 - runArrow, global::fw.g);
+            }
+            else if (exit.minX >= 0 && exit.minX < 24)
+            {
+                if (!Dialogs.blj)
+                    a.x(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 12, global::fw.g);
+                else
+                    a.x(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 32, global::fw.g);
+            }
+            else if (exit.minX <= GameState.bkq * 24 && exit.minX >= GameState.bkq * 24 - 48)
+            {
+                if (!Dialogs.blj)
+                    a.x(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 12, global::fw.g);
+                else
+                    a.x(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 32, global::fw.g);
+            }
+            else
+                a.x(arrowSprite, 0, 0, 13, 16, 4, exit.minX + (exit.maxX - exit.minX) / 2, exit.maxY - 48 - runArrow, global::fw.g);
+        }
+    }
+    public static Npc FindNpcById(short templateId)
+    {
+        for (int i = 0; i < npcs.c(); i++)
+        {
+            Npc npc = (Npc)npcs.d(i);
+            if (npc.template.npcTemplateId == templateId)
+                return npc;
+        }
+        return null;
+    }
+    public static Player FindCharacterById(int charId)
+    {
+        if (Player.k() != null && charId == Player.k().charID)
+            return Player.k();
+        for (int i = 0; i < characters.c(); i++)
+        {
+            Player character = (Player)characters.d(i);
+            if (character.charID == charId)
+                return character;
+        }
+        return null;
+    }
+    public static Mob GetMobByIndex(sbyte index)
+    {
+        return (Mob)mobs.d(index);
+    }
+    public static Mob FindMobById(int mobId)
+    {
+        for (int i = 0; i < mobs.c(); i++)
+        {
+            Mob mob = (Mob)mobs.d(i);
+            if (mob.mobId == mobId)
+                return mob;
+        }
+        return null;
+    }
+    public static Npc FindNpcOfCurrentType()
+    {
+        for (int i = 0; i < npcs.c(); i++)
+        {
+            Npc npc = (Npc)npcs.d(i);
+            if (npc.template.npcTemplateId == ea())
+                return npc;
+        }
+        return null;
+    }
+    private void cv(Graphics a)
+    {
+        try
+        {
+            if (global::av.ahc == null)
+            {
+                sbyte templateId = ea();
+                if (templateId != -1)
+                {
+                    Npc nearest = null;
+                    for (int i = 0; i < npcs.c(); i++)
+                    {
+                        Npc npc = (Npc)npcs.d(i);
+                        if (npc.template.npcTemplateId == templateId)
+                        {
+                            if (nearest == null)
+                                nearest = npc;
+                            else if (global::fs.v(npc.asy - Player.k().asy) < global::fs.v(nearest.asy - Player.k().asy))
+                                nearest = npc;
+                        }
+                    }
+                    if (nearest != null && nearest.statusMe != 15 && (nearest.asy <= cameraX || nearest.asy >= cameraX + viewWidth || nearest.asz <= cameraY || nearest.asz >= cameraY + viewHeight) && Dialogs.bmg % 10 >= 5)
+                    {
+                        int dx = nearest.asy - Player.k().asy;
+                        int dy = nearest.asz - Player.k().asz;
+                        int arrowX = 0;
+                        int arrowY = 0;
+                        int direction = 0;
+                        if (dx > 0 && dy >= 0)
+                        {
+                            if (global::fs.v(dx) >= global::fs.v(dy))
+                            {
+                                arrowX = viewWidth - 10;
+                                arrowY = viewHeight / 2 + 30;
+                                if (Dialogs.blj)
+                                    arrowY = viewHeight / 2 + 10;
+                                direction = 0;
+                            }
+                            else
+                            {
+                                arrowX = viewWidth / 2;
+                                arrowY = viewHeight - 10;
+                                direction = 5;
+                            }
+                        }
+                        else if (dx >= 0 && dy < 0)
+                        {
+                            if (global::fs.v(dx) >= global::fs.v(dy))
+                            {
+                                arrowX = viewWidth - 10;
+                                arrowY = viewHeight / 2 + 30;
+                                if (Dialogs.blj)
+                                    arrowY = viewHeight / 2 + 10;
+                                direction = 0;
+                            }
+                            else
+                            {
+                                arrowX = viewWidth / 2;
+                                arrowY = 10;
+                                direction = 6;
+                            }
+                        }
+                        if (dx < 0 && dy >= 0)
+                        {
+                            if (global::fs.v(dx) >= global::fs.v(dy))
+                            {
+                                arrowX = 10;
+                                arrowY = viewHeight / 2 + 30;
+                                if (Dialogs.blj)
+                                    arrowY = viewHeight / 2 + 10;
+                                direction = 3;
+                            }
+                            else
+                            {
+                                arrowX = viewWidth / 2;
+                                arrowY = viewHeight - 10;
+                                direction = 5;
+                            }
+                        }
+                        else if (dx <= 0 && dy < 0)
+                        {
+                            if (global::fs.v(dx) >= global::fs.v(dy))
+                            {
+                                arrowX = 10;
+                                arrowY = viewHeight / 2 + 30;
+                                if (Dialogs.blj)
+                                    arrowY = viewHeight / 2 + 10;
+                                direction = 3;
+                            }
+                            else
+                            {
+                                arrowX = viewWidth / 2;
+                                arrowY = 10;
+                                direction = 6;
+                            }
+                        }
+                        ResetScreenRect(a);
+                        a.x(arrowSprite, 0, 0, 13, 16, direction, arrowX, arrowY, global::fw.g);
+                    }
+                }
+            }
+        }
+        catch (System.Exception exception)
+        {
+            b.c(StringDecryptor.Decrypt("", 60314) + exception.ToString());
+        }
+    }
+    public static void ResetScreenRect(Graphics a)
+    {
+        a.b(-a.d(), -a.e());
+        a.f(0, -200, Dialogs.bmm, 200 + Dialogs.bmn);
+    }
+}

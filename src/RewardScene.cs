@@ -1,0 +1,752 @@
+using System;
+
+public class RewardScene : BaseScreen
+{
+	public static RewardScene Instance;
+
+	private FlyingPiece[] pieces;
+
+	private byte state;
+
+	private byte currencyType;
+
+	private int radius;
+
+	private int centerX;
+
+	private int centerY;
+
+	private int angle;
+
+	private int angleStep;
+
+	private int pointCount;
+
+	private int groundY;
+
+	private int selectedIndex;
+
+	private int selectedButton;
+
+	private int ticketCount;
+
+	private int panelX;
+
+	private int panelY;
+
+	private int panelWidth;
+
+	private int panelHeight;
+
+	private int pricePerPiece;
+
+	private int totalCost;
+
+	private int playerFrameIndex;
+
+	private int beamFrameIndex;
+
+	private int beamFrame;
+
+	private int panelSpeed;
+
+	private int[] cosValues;
+
+	private int[] sinValues;
+
+	private int[] pathX;
+
+	private int[] pathY;
+
+	private short[] rewardIds;
+
+	private long startTime;
+
+	private long sendTime;
+
+	private bool isBeamShown;
+
+	private bool hasLanded;
+
+	private bool isSent;
+
+	private short itemTemplateId;
+
+	private static int buttonY;
+
+	private static int[] buttonX;
+
+	private static AnimatedSprite beamSprite;
+
+	private static AnimatedSprite beamHeadSprite;
+
+	private static AnimatedSprite glowSprite;
+
+	private static GameImage closeIcon;
+
+	private static GameImage openIcon;
+
+	private byte[] playerFrames = new byte[]
+	{
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		19,
+		20
+	};
+
+	private byte[] beamFrames = new byte[]
+	{
+		0,
+		0,
+		0,
+		1,
+		1,
+		1,
+		2,
+		2,
+		2,
+		3,
+		3,
+		3
+	};
+
+	public RewardScene()
+	{
+		RewardScene.buttonX = new int[2];
+		RewardScene.buttonX[0] = 16;
+		RewardScene.buttonY = Dialogs.bmn - 41;
+		RewardScene.buttonX[1] = Dialogs.bmm - 40;
+		GameImage beamImage = Dialogs.bl(StringDecryptor.Decrypt("䌏뢽뼿\u0003ᇾ㏿㑅", 62888));
+		RewardScene.beamSprite = new AnimatedSprite(beamImage, 30, 30);
+		GameImage headImage = Dialogs.bl(StringDecryptor.Decrypt("䍟벼ė풗\uecdc", 59738));
+		RewardScene.beamHeadSprite = new AnimatedSprite(headImage, 68, 65);
+		GameImage glowImage = Dialogs.bl(StringDecryptor.Decrypt("䍀벎ēퟕ쟮", 61013));
+		RewardScene.glowSprite = new AnimatedSprite(glowImage, 66, 70);
+		RewardScene.openIcon = Dialogs.bl(StringDecryptor.Decrypt("䍠벼", 61988));
+		RewardScene.closeIcon = Dialogs.bl(StringDecryptor.Decrypt("䍦베", 58028));
+		this.panelWidth = 230;
+		this.panelX = Dialogs.bmo - this.panelWidth / 2;
+		this.panelHeight = 40;
+		this.panelY = -this.panelHeight;
+	}
+
+	public static RewardScene GetInstance()
+	{
+		if (RewardScene.Instance == null)
+		{
+			RewardScene.Instance = new RewardScene();
+		}
+		return RewardScene.Instance;
+	}
+
+	public void Begin(short[] imageIds, byte currency, int price, short templateId)
+	{
+		if (imageIds == null || imageIds.Length <= 0)
+		{
+			return;
+		}
+		this.groundY = Player.k().asz - 10;
+		this.InitPath();
+		this.pieces = new FlyingPiece[imageIds.Length];
+		for (int i = 0; i < this.pieces.Length; i++)
+		{
+			this.pieces[i] = new FlyingPiece();
+			this.pieces[i].idImg = imageIds[i];
+			this.pieces[i].count = i * 25;
+			this.pieces[i].yTo = -999;
+			this.pieces[i].vx = fs.q(2, 5);
+			this.pieces[i].dir = fs.q(-1, 2);
+			this.pieces[i].a();
+		}
+		this.hasLanded = false;
+		this.isBeamShown = false;
+		this.isSent = false;
+		this.startTime = Dialogs.ble + (long)fs.q(1000, 2000);
+		this.state = 0;
+		this.selectedIndex = -1;
+		this.selectedButton = -1;
+		this.currencyType = currency;
+		this.pricePerPiece = price;
+		this.totalCost = 0;
+		Player.k().cv(470, 408, 1);
+		Player.k().cdir = 2;
+		Player.k().statusMe = 1;
+		this.playerFrameIndex = 0;
+		this.beamFrameIndex = 0;
+		this.beamFrame = 0;
+		this.panelSpeed = 0;
+		this.panelY = -this.panelHeight;
+		this.itemTemplateId = templateId;
+		this.ticketCount = 0;
+		this.UpdateTicketCount();
+		this.OnEnter();
+		SoundManager.b().am();
+	}
+
+	private void InitPath()
+	{
+		this.radius = Dialogs.bmp / 3 + 10;
+		if (this.radius > 50)
+		{
+			this.radius = 50;
+		}
+		this.centerX = 360;
+		GameScene.cameraX = GameScene.axn / 2;
+		this.centerY = GameScene.cameraY + Dialogs.bmp / 3 + 30;
+		this.pointCount = 175;
+		this.angle = 0;
+		this.angleStep = 360 / this.pointCount;
+		this.cosValues = new int[this.pointCount];
+		this.sinValues = new int[this.pointCount];
+		this.pathX = new int[this.pointCount];
+		this.pathY = new int[this.pointCount];
+		this.BuildPath();
+	}
+
+	private void BuildPath()
+	{
+		if (Dialogs.blg)
+		{
+			return;
+		}
+		for (int i = 0; i < this.sinValues.Length; i++)
+		{
+			this.sinValues[i] = fs.v(this.radius * fs.b(this.angle) / 1024);
+			this.cosValues[i] = fs.v(this.radius * fs.c(this.angle) / 1024);
+			if (this.angle < 90)
+			{
+				this.pathX[i] = this.centerX + this.cosValues[i];
+				this.pathY[i] = this.centerY - this.sinValues[i];
+			}
+			else if (this.angle >= 90 && this.angle < 180)
+			{
+				this.pathX[i] = this.centerX - this.cosValues[i];
+				this.pathY[i] = this.centerY - this.sinValues[i];
+			}
+			else if (this.angle >= 180 && this.angle < 270)
+			{
+				this.pathX[i] = this.centerX - this.cosValues[i];
+				this.pathY[i] = this.centerY + this.sinValues[i];
+			}
+			else
+			{
+				this.pathX[i] = this.centerX + this.cosValues[i];
+				this.pathY[i] = this.centerY + this.sinValues[i];
+			}
+			this.angle += this.angleStep;
+		}
+	}
+
+	public void HandleEvent(int eventId, object data)
+	{
+	}
+
+	public override void Update()
+	{
+		try
+		{
+			this.totalCost = this.pricePerPiece * this.GetPaidPieces();
+			this.UpdateTicketCount();
+			GameScene.ac().Update();
+			if (this.startTime - Dialogs.ble > 0L)
+			{
+				for (int i = 0; i < this.pieces.Length; i++)
+				{
+					this.pieces[i].count += 2;
+					if (this.pieces[i].count >= this.pointCount)
+					{
+						this.pieces[i].count = 0;
+					}
+					this.pieces[i].x = this.pathX[this.pieces[i].count];
+					this.pieces[i].y = this.pathY[this.pieces[i].count];
+				}
+				return;
+			}
+			if (this.state == 0)
+			{
+				this.state = 1;
+			}
+			if (this.state == 1)
+			{
+				for (int i = 0; i < this.pieces.Length; i++)
+				{
+					if (this.pieces[i].yTo != -999 && !this.pieces[i].isDone)
+					{
+						if (this.pieces[i].y < this.pieces[i].yTo)
+						{
+							if (this.pieces[i].vy < 0)
+							{
+								this.pieces[i].vy = 0;
+							}
+							if (this.pieces[i].y + this.pieces[i].vy > this.pieces[i].yTo)
+							{
+								this.pieces[i].y = this.pieces[i].yTo;
+							}
+							else
+							{
+								this.pieces[i].y += this.pieces[i].vy;
+							}
+							this.pieces[i].vy++;
+						}
+						else
+						{
+							if (this.pieces[i].vy > 0)
+							{
+								this.pieces[i].vy = 0;
+							}
+							this.pieces[i].y += this.pieces[i].vy;
+							this.pieces[i].vy--;
+						}
+						if (this.pieces[i].y == this.pieces[i].yTo)
+						{
+							Effect effect = new Effect('\u0013', (short)(this.pieces[i].x - 5), (short)(this.pieces[i].y + 25), 2, 1, -1);
+							ax.a(effect);
+							SoundManager.b().aa();
+							this.pieces[i].isDone = true;
+							if (!this.hasLanded)
+							{
+								this.hasLanded = true;
+							}
+						}
+					}
+				}
+			}
+			if (this.state == 2)
+			{
+				for (int i = 0; i < this.pieces.Length; i++)
+				{
+					if (!this.pieces[i].isDone)
+					{
+						if (this.pieces[i].y > -10)
+						{
+							if (this.pieces[i].vy > 0)
+							{
+								this.pieces[i].vy = 0;
+							}
+							this.pieces[i].y += this.pieces[i].vy;
+							this.pieces[i].vy--;
+							this.pieces[i].x += this.pieces[i].vx * this.pieces[i].dir;
+							this.pieces[i].vx -= 3;
+						}
+						if (this.pieces[i].y == -10)
+						{
+							this.pieces[i].isPaint = false;
+						}
+					}
+				}
+				this.playerFrameIndex++;
+				if (this.playerFrameIndex > this.playerFrames.Length - 1)
+				{
+					this.playerFrameIndex = this.playerFrames.Length - 1;
+					this.isBeamShown = true;
+					SoundManager.b().aw();
+					if (!this.isSent && this.sendTime - Dialogs.ble < 0L)
+					{
+						PacketSender.a().es(2, (byte)(this.GetTicketPieces() + this.GetPaidPieces()));
+						this.isSent = true;
+					}
+				}
+				Player.k().atc = this.playerFrames[this.playerFrameIndex];
+				this.beamFrameIndex++;
+				if (this.beamFrameIndex > 5)
+				{
+					this.beamFrameIndex = 0;
+				}
+				this.beamFrame = this.beamFrames[this.beamFrameIndex];
+			}
+			if (this.state == 3)
+			{
+				if (this.beamFrameIndex <= 5)
+				{
+					this.beamFrameIndex = 5;
+				}
+				this.beamFrameIndex++;
+				if (this.beamFrameIndex > this.beamFrames.Length - 1)
+				{
+					this.beamFrameIndex = this.beamFrames.Length - 1;
+					this.state = 4;
+					this.isBeamShown = false;
+					int rewardIndex = 0;
+					for (int i = 0; i < this.pieces.Length; i++)
+					{
+						if (this.pieces[i].isDone && !this.pieces[i].isSetImg)
+						{
+							this.pieces[i].idImg = this.rewardIds[rewardIndex];
+							this.pieces[i].isSetImg = true;
+							rewardIndex++;
+						}
+					}
+				}
+				this.beamFrame = this.beamFrames[this.beamFrameIndex];
+			}
+			if (this.state == 4)
+			{
+				for (int i = 0; i < this.pieces.Length; i++)
+				{
+					if (this.pieces[i].isPaint)
+					{
+						this.pieces[i].xTo = Player.k().asy;
+					}
+				}
+				this.state = 5;
+			}
+			if (this.state == 5)
+			{
+				this.panelSpeed++;
+				if (this.panelY < Dialogs.bmp / 3)
+				{
+					if (this.panelY + this.panelSpeed > Dialogs.bmp / 3)
+					{
+						this.panelY = Dialogs.bmp / 3;
+					}
+					else
+					{
+						this.panelY += this.panelSpeed;
+					}
+				}
+				for (int i = 0; i < this.pieces.Length; i++)
+				{
+					if (this.pieces[i].isPaint)
+					{
+						if (this.pieces[i].x < this.pieces[i].xTo)
+						{
+							if (this.pieces[i].vx < 0)
+							{
+								this.pieces[i].vx = 0;
+							}
+							if (this.pieces[i].x + this.pieces[i].vx > this.pieces[i].xTo)
+							{
+								this.pieces[i].x = this.pieces[i].xTo;
+							}
+							else
+							{
+								this.pieces[i].x += this.pieces[i].vx;
+							}
+							this.pieces[i].vx++;
+						}
+						else
+						{
+							if (this.pieces[i].vx > 0)
+							{
+								this.pieces[i].vx = 0;
+							}
+							this.pieces[i].x += this.pieces[i].vx;
+							this.pieces[i].vx--;
+						}
+						if (this.pieces[i].x == this.pieces[i].xTo)
+						{
+							this.pieces[i].isPaint = false;
+						}
+					}
+				}
+			}
+		}
+		catch (Exception)
+		{
+		}
+	}
+
+	public override void HandleInput()
+	{
+		if (fa.bal)
+		{
+			return;
+		}
+		if (Dialogs.blj && !eq_IsShow() && !Dialogs.bmz.showMenu)
+		{
+			this.HandleTouch();
+		}
+		for (int i = 1; i < 8; i++)
+		{
+			if (Dialogs.blq[i])
+			{
+				Dialogs.blq[i] = false;
+				this.SelectPiece(i - 1);
+			}
+		}
+		if (Dialogs.blq[12])
+		{
+			Dialogs.blq[12] = false;
+			this.PressButton(0);
+		}
+		if (Dialogs.blq[13])
+		{
+			Dialogs.blq[13] = false;
+			this.PressButton(1);
+		}
+		Dialogs.ar();
+	}
+
+	private static bool eq_IsShow()
+	{
+		return ChatPanel.d().isShow;
+	}
+
+	private void HandleTouch()
+	{
+		if (this.state == 1 && Dialogs.blu)
+		{
+			for (int i = 0; i < this.pieces.Length; i++)
+			{
+				if (Dialogs.ap(this.pieces[i].x - 20 - GameScene.cameraX, this.pieces[i].y - 10 - GameScene.cameraY, 30, 30))
+				{
+					if (Dialogs.blu && Dialogs.blv)
+					{
+						this.SelectPiece(i);
+					}
+				}
+			}
+		}
+		if (!Dialogs.blu)
+		{
+			return;
+		}
+		for (int i = 0; i < RewardScene.buttonX.Length; i++)
+		{
+			if (Dialogs.ap(RewardScene.buttonX[i], RewardScene.buttonY, 36, 36) && Dialogs.blu && Dialogs.blv)
+			{
+				this.PressButton(i);
+			}
+		}
+	}
+
+	private void SelectPiece(int index)
+	{
+		if (this.pieces[index].isDone)
+		{
+			return;
+		}
+		SoundManager.b().l();
+		int money;
+		if (this.currencyType == 0)
+		{
+			money = Player.k().xu;
+		}
+		else
+		{
+			money = Player.k().et();
+		}
+		if (this.GetTicketPieces() >= this.ticketCount && money < this.totalCost + this.pricePerPiece)
+		{
+			string message = eg.e + StringDecryptor.Decrypt("挿茯Ī歭涷凙婃厝匔䏱", 63679) + ((this.currencyType != 0) ? eg.fa : eg.ez);
+			GameScene.ie.i(message, 0);
+			return;
+		}
+		this.selectedIndex = index;
+		this.pieces[this.selectedIndex].yTo = this.groundY + fs.q(-3, 3);
+	}
+
+	private void PressButton(int button)
+	{
+		if (this.selectedButton != button)
+		{
+			this.selectedButton = button;
+			return;
+		}
+		if (button != 0)
+		{
+			GameScene.ac().isRongThanXuatHien = false;
+			GameScene.ac().OnEnter();
+			return;
+		}
+		if (this.state < 2)
+		{
+			if (this.GetTicketPieces() + this.GetPaidPieces() > 0)
+			{
+				this.state = 2;
+				SoundManager.b().k();
+				Player.k().br(GameScene.axv[13], 0);
+				this.sendTime = Dialogs.ble + (long)fs.q(2000, 3000);
+			}
+		}
+		else if (this.panelY == Dialogs.bmp / 3)
+		{
+			PacketSender.a().es((int)this.currencyType, 0);
+		}
+	}
+
+	public override void Draw(Graphics g)
+	{
+		try
+		{
+			GameScene.ac().Draw(g);
+			g.b(-GameScene.cameraX, -GameScene.cameraY);
+			g.b(0, Dialogs.dj);
+			for (int i = 0; i < this.pieces.Length; i++)
+			{
+				if (this.pieces[i].isPaint && this.pieces[i].y > this.pieces[i].yTo - 20)
+				{
+					g.af(GameState.bp, this.pieces[i].x, this.pieces[i].yTo + 7, Graphics.aea | Graphics.adz);
+				}
+			}
+			for (int i = 0; i < this.pieces.Length; i++)
+			{
+				if (this.pieces[i].isPaint)
+				{
+					dt.i(g, this.pieces[i].idImg, this.pieces[i].x, this.pieces[i].y, 0, Graphics.aea | Graphics.adz);
+				}
+			}
+			if (this.isBeamShown)
+			{
+				if (RewardScene.beamSprite != null)
+				{
+					int beamX = Player.k().asy - RewardScene.beamSprite.frameWidth - 28;
+					for (int i = 0; i < Dialogs.bmm / RewardScene.beamSprite.frameWidth + 1; i++)
+					{
+						RewardScene.beamSprite.a(this.beamFrame, beamX - i * (RewardScene.beamSprite.frameWidth - 1), Player.k().asz - RewardScene.beamSprite.frameHeight / 2 - 12 + 2, 0, 0, g);
+					}
+				}
+				if (RewardScene.beamHeadSprite != null)
+				{
+					int headX = Player.k().asy - RewardScene.beamHeadSprite.frameWidth - 10;
+					RewardScene.beamHeadSprite.a(this.beamFrame, headX - 5, Player.k().asz - RewardScene.beamHeadSprite.frameHeight / 2 - 12, 0, 0, g);
+				}
+			}
+			GameScene.ResetScreenRect(g);
+			int barWidth = 240;
+			int barX = Dialogs.bmm - barWidth;
+			int barY = 15;
+			g.q(13524492);
+			g.p(barX, barY - 15, barWidth, 15);
+			g.af(fo.bdk, barX + 11, barY - 7, 3);
+			g.af(fo.bdm, barX + 90, barY - 8, 3);
+			Messenger.adw.l(g, Player.k().xu + string.Empty, barX + 24, barY - 13, Messenger.acv, Messenger.ak);
+			Messenger.adw.l(g, Player.k().luong + string.Empty, barX + 100, barY - 13, Messenger.acv, Messenger.ak);
+			g.af(fo.bdn, barX + 150, barY - 7, 3);
+			Messenger.adw.l(g, Player.k().luongKhoa + string.Empty, barX + 160, barY - 13, Messenger.acv, Messenger.ak);
+			g.af(fo.bdl, barX + 200, barY - 7, 3);
+			Messenger.adw.l(g, this.ticketCount + string.Empty, barX + 210, barY - 13, Messenger.acv, Messenger.ak);
+			if (this.state < 4)
+			{
+				int costWidth = barWidth / 2 + 20;
+				int costX = Dialogs.bmm - costWidth;
+				g.q(11837316);
+				g.p(costX, barY, costWidth, 15);
+				if (this.currencyType == 0)
+				{
+					g.af(fo.bdk, costX + 21, barY + 8, 3);
+				}
+				else
+				{
+					g.af(fo.bdn, costX + 21, barY + 7, 3);
+					g.af(fo.bdm, costX + 18, barY + 7, 3);
+				}
+				Messenger.al.l(g, StringDecryptor.Decrypt("壘䒅", 63244) + this.totalCost, costX + 30, barY + 2, Messenger.acv, Messenger.ak);
+				g.af(fo.bdl, costX + 80, barY + 7, 3);
+				Messenger.al.l(g, StringDecryptor.Decrypt("壘䒅", 63244) + (int)this.GetTicketPieces(), costX + 90, barY + 2, Messenger.acv, Messenger.ak);
+			}
+			g.af(GameScene.ho, RewardScene.buttonX[0], RewardScene.buttonY, 0);
+			if (this.selectedButton == 0)
+			{
+				g.af(GameScene.hp, RewardScene.buttonX[0], RewardScene.buttonY, 0);
+			}
+			if (this.state < 3)
+			{
+				dt.i(g, 540, RewardScene.buttonX[0] + 14, RewardScene.buttonY + 14, 0, fw.g);
+			}
+			else
+			{
+				g.af(RewardScene.openIcon, RewardScene.buttonX[0] + 14 - 10, RewardScene.buttonY + 14 - 10, 0);
+			}
+			g.af(GameScene.ho, RewardScene.buttonX[1], RewardScene.buttonY, 0);
+			if (this.selectedButton == 1)
+			{
+				g.af(GameScene.hp, RewardScene.buttonX[1], RewardScene.buttonY, 0);
+			}
+			g.af(RewardScene.closeIcon, RewardScene.buttonX[1] + 14 - 10, RewardScene.buttonY + 14 - 10, 0);
+			if (this.state > 3)
+			{
+				Dialogs.bnk.ak(this.panelX, this.panelY, this.panelWidth, this.panelHeight, g);
+				int rewardX = Dialogs.bmo - this.rewardIds.Length * 30 / 2;
+				for (int i = 0; i < this.rewardIds.Length; i++)
+				{
+					dt.i(g, (int)this.rewardIds[i], rewardX + 5 + i * 30, this.panelY + 10, 0, 0);
+				}
+			}
+		}
+		catch (Exception)
+		{
+		}
+	}
+
+	public void SetReward(short[] rewards)
+	{
+		this.state = 3;
+		this.rewardIds = rewards;
+	}
+
+	public override void OnEnter()
+	{
+		GameScene.isHudHidden = true;
+		GameScene.ac().isRongThanXuatHien = true;
+		base.OnEnter();
+	}
+
+	private byte GetTicketPieces()
+	{
+		byte count = 0;
+		for (int i = 0; i < this.pieces.Length; i++)
+		{
+			if (this.pieces[i].isDone)
+			{
+				count = (byte)(count + 1);
+			}
+		}
+		if ((int)count > this.ticketCount)
+		{
+			count = (byte)this.ticketCount;
+		}
+		return count;
+	}
+
+	private byte GetPaidPieces()
+	{
+		byte count = 0;
+		for (int i = 0; i < this.pieces.Length; i++)
+		{
+			if (this.pieces[i].isDone)
+			{
+				count = (byte)(count + 1);
+			}
+		}
+		count = (byte)(count - this.GetTicketPieces());
+		if (count <= 0)
+		{
+			count = 0;
+		}
+		return count;
+	}
+
+	private void UpdateTicketCount()
+	{
+		for (int i = 0; i < Player.k().arrItemBag.Length; i++)
+		{
+			ItemSlot slot = Player.k().arrItemBag[i];
+			if (slot != null)
+			{
+				if (Player.k().arrItemBag[i].template.id == this.itemTemplateId)
+				{
+					this.ticketCount = (int)Player.k().arrItemBag[i].quantity;
+					break;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,83 @@
+public class TimedItem {
+	public TimedItem() {
+	}
+	
+	
+	public TimedItem(string name, int id, int delay, long timeUse) {
+		this.name = name;
+		this.id = id;
+		this.delay = delay;
+		this.timeUse = timeUse;
+	}
+
+	public static void RefreshTimers() {
+		for (int i = 0; i < TimedItem.Entries.c(); i++) {
+			TimedItem entry = (TimedItem)TimedItem.Entries.d(i);
+			long num = Clock.l() - entry.timeUse;
+			long num2 = entry.delay * 1000;
+			if (num > num2) {
+				TimedItem.UseItemInBag(entry.id);
+				entry.timeUse = Clock.l();
+			}
+		}
+	}
+
+	
+	
+	public static void ShowEntries(Graphics g, int x, int y) {
+		for (int i = 0; i < TimedItem.Entries.c(); i++) {
+			TimedItem entry = (TimedItem)TimedItem.Entries.d(i);
+			string str = StringDecryptor.Decrypt ("", 57437) + entry.name + StringDecryptor.Decrypt ("", 62013) + entry.delay + StringDecryptor.Decrypt ("", 58770);
+			Messenger.af.h(g, str, 25, y, 0);
+			y += 10;
+		}
+	}
+
+	 
+	public static bool ContainsId(int itemId) {
+		for (int i = 0; i < TimedItem.Entries.c(); i++) {
+			int num = ((TimedItem)TimedItem.Entries.d(i)).id;
+			if (num == itemId) {
+				return true;
+			}
+		}
+		return false;
+	}
+
+	
+
+	public static void RemoveById(int itemId) {
+		for (int i = 0; i < TimedItem.Entries.c(); i++) {
+			int num = ((TimedItem)TimedItem.Entries.d(i)).id;
+			if (num == itemId) {
+				TimedItem.Entries.h(i);
+				break;
+			}
+		}
+	}
+	
+	
+	
+	
+
+	
+	public static void UseItemInBag(int itemId) {
+        for (int i = 0; i < Player.k().arrItemBag.Length; i++) {
+            ItemSlot slot = Player.k().arrItemBag[i];
+			if (slot != null && slot.template.id == itemId) {
+				PacketSender.a().v(0, 1, (sbyte)slot.indexUI, -1);
+				return;
+			}
+		}
+	}
+
+	public static ItemList Entries = new ItemList();
+	
+	public string name;
+	
+	public int id;
+	
+	public int delay;
+	
+	public long timeUse;
+}
