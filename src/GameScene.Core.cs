@@ -1,0 +1,165 @@
+public partial class GameScene
+{
+    public static int cameraX;
+    public static int cameraY;
+    public static int axn;
+    public static object[] axv = new object[14];
+    public static MessageDisplay ie = new MessageDisplay();
+    public static GameImage ho = Dialogs.bl("button");
+    public static GameImage hp = Dialogs.bl("button pressed");
+    public static GameImage hk = Dialogs.bl("menu button");
+    public static GameImage hj = Dialogs.bl("menu button small");
+    public static GameImage im = Dialogs.bl("mabu bar");
+    public static GameImage ij = Dialogs.bl("mabu bar frame");
+    public static GameImage arrowSprite = Dialogs.bl("arrow");
+    public static bool isHudHidden;
+    public static ItemList characters = new ItemList();
+    public static ItemList npcs = new ItemList();
+    public static ItemList mobs = new ItemList();
+    public static ItemList effects = new ItemList();
+    public static ItemList statusIcons = new ItemList();
+    public static GameScene activeScene;
+    public bool kq;
+    public bool isFreez;
+    public bool isUseFreez;
+    public int freezeTimer;
+    public bool activeRongThan;
+    public int respawnX;
+    public int respawnY;
+    public int dragonX;
+    public int dragonY;
+    public int[] ks = new int[] { 0, 2, 0, -2 };
+    public int[] kt = new int[] { 1, 0, -1, 0 };
+    public int shakeFrames;
+    public bool isSuperPower;
+    public int percentMabu;
+    public bool mabuEff;
+    public int tMabuEff;
+    public bool isRongThanXuatHien;
+    public bool isFireWorks;
+    public int kl;
+    public int freezeBarValue;
+    public bool jm;
+    public int dxPower;
+    public int tPower;
+    public int xPower;
+    public long timeOffset;
+    public string oy = string.Empty;
+    public string[] bac;
+    public int @or;
+    public int[] winnumber;
+    public int[] randomNumber;
+    public int ku;
+    public bool clickMoving;
+    public int jf;
+    public int jg;
+    public int runArrow;
+    public int viewWidth;
+    public int viewHeight;
+    public int sceneState;
+
+    public GameScene()
+    {
+        viewWidth = Dialogs.bmm;
+        viewHeight = Dialogs.bmn;
+    }
+
+    public static GameScene ac()
+    {
+        if (activeScene == null)
+            activeScene = new GameScene();
+        return activeScene;
+    }
+
+    public override void OnEnter()
+    {
+        isHudHidden = false;
+        base.OnEnter();
+    }
+
+    public override void Update()
+    {
+        co();
+        Player me = Player.k();
+        cn(me.mobFocus ?? me.npcFocus ?? me.charFocus ?? me.itemFocus);
+        TimedItem.RefreshTimers();
+    }
+
+    public override void HandleInput()
+    {
+        if (!Dialogs.blu || !Dialogs.blv)
+            return;
+        jf = Dialogs.tapX + cameraX;
+        jg = Dialogs.tapY + cameraY;
+        clickMoving = true;
+        IMetricSource target = av(jf, jg);
+        if (target != null)
+        {
+            Player me = Player.k();
+            me.mobFocus = target as Mob;
+            me.npcFocus = target as Npc;
+            me.charFocus = target is Npc ? null : target as Player;
+        }
+    }
+
+    public void cj(Graphics a, int layer)
+    {
+        for (int i = 0; i < GameState.bm.c(); i++)
+        {
+            bs background = (bs)GameState.bm.d(i);
+            if (background.idImage != -1 && background.layer == layer)
+                background.g(a);
+        }
+    }
+
+    public void bl(int x, int y)
+    {
+        isRongThanXuatHien = true;
+        dragonX = x;
+        dragonY = y;
+    }
+
+    public void bm()
+    {
+        isRongThanXuatHien = false;
+    }
+
+    public IMetricSource av(int x, int y)
+    {
+        IMetricSource target = FindAt(mobs, x, y);
+        if (target == null)
+            target = FindAt(npcs, x, y);
+        if (target == null)
+            target = FindAt(characters, x, y);
+        return target;
+    }
+
+    private static IMetricSource FindAt(ItemList list, int x, int y)
+    {
+        for (int i = 0; i < list.c(); i++)
+        {
+            IMetricSource target = (IMetricSource)list.d(i);
+            if (global::fs.v(target.GetFirstMetric() - x) <= 20 && global::fs.v(target.GetSecondMetric() - y) <= 30)
+                return target;
+        }
+        return null;
+    }
+
+    public static sbyte ea()
+    {
+        dz task = Player.k().taskMaint;
+        if (task == null)
+            return -1;
+        return task.npcTemplateId;
+    }
+
+    public void dn(Graphics a)
+    {
+        cp(a);
+    }
+
+    public void dg(Graphics a)
+    {
+        TimedItem.ShowEntries(a, 25, 140);
+    }
+}

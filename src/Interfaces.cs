@@ -1,0 +1,10 @@
+public interface IValueStore
+{
+}
+
+public interface IMetricSource
+{
+	int GetFirstMetric();
+
+	int GetSecondMetric();
+}

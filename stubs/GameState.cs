@@ -1,0 +1,199 @@
+// Stand-in for the game's map, effects and panels: the map holds its size, backgrounds and exits;
+// tiles, effects, chat and panels paint nothing or a placeholder, and effects started by bl.a are printed as "effect: ...".
+using System;
+
+public class GameState
+{
+	public static int bks;
+
+	public static int bkt;
+
+	public static int bkq;
+
+	public static int ba;
+
+	public static int bd;
+
+	public static int bku;
+
+	public static ItemList bm = new ItemList();
+
+	public static ItemList bk = new ItemList();
+
+	public static GameImage bp = new GameImage("shadow");
+
+	public static GameImage cn = new GameImage("cloud");
+
+	public static void s(Graphics g)
+	{
+	}
+
+	public static void u(Graphics g)
+	{
+	}
+}
+
+public class bs
+{
+	public int idImage = -1;
+
+	public int layer;
+
+	public void g(Graphics g)
+	{
+		g.af(new GameImage("background " + this.idImage), 0, 0, 0);
+	}
+}
+
+public class Actor
+{
+	public static GameImage akf = new GameImage("pointer");
+
+	public virtual void c(Graphics g)
+	{
+	}
+}
+
+public class Effect : Actor
+{
+	public Effect(int id, int x, int y, int layer, int loop, int time)
+	{
+	}
+}
+
+public class ax
+{
+	public static void a(Effect effect)
+	{
+	}
+
+	public static void e(Graphics g)
+	{
+	}
+
+	public static void f(Graphics g)
+	{
+	}
+
+	public static void g(Graphics g)
+	{
+	}
+}
+
+public class au
+{
+	public static ItemList afy = new ItemList();
+
+	public int typeEff;
+
+	public static void t(Graphics g)
+	{
+	}
+
+	public static void w(Graphics g)
+	{
+	}
+
+	public static void u(Graphics g)
+	{
+	}
+
+	public static void g(Graphics g)
+	{
+	}
+}
+
+public class az
+{
+	public static ItemList t = new ItemList();
+
+	public void ez(Graphics g)
+	{
+	}
+}
+
+public class ec
+{
+	public static ItemList aom = new ItemList();
+
+	public void b(Graphics g)
+	{
+	}
+
+	public void c(Graphics g)
+	{
+	}
+}
+
+public class bl
+{
+	public static void a(int id, int x, int y, int range)
+	{
+		Console.WriteLine("effect: " + id + " at " + x + "," + y + " range " + range);
+	}
+}
+
+public class df
+{
+	public static void k(Graphics g)
+	{
+	}
+
+	public static void g(Graphics g, int x, int y, int w, int h, int color, bool border)
+	{
+		g.q(color);
+		g.p(x, y, w, h);
+	}
+}
+
+public class ChatPanel
+{
+	private static ChatPanel instance = new ChatPanel();
+
+	public bool isShow;
+
+	public static ChatPanel d()
+	{
+		return ChatPanel.instance;
+	}
+
+	public void k(Graphics g)
+	{
+	}
+}
+
+public class Panel
+{
+	public bool isShow;
+
+	public bool gw()
+	{
+		return false;
+	}
+}
+
+public class Menu
+{
+	public bool showMenu;
+}
+
+public class PanelPainter
+{
+	public void j(Graphics g)
+	{
+	}
+
+	public void ak(int x, int y, int w, int h, Graphics g)
+	{
+		g.q(16777215);
+		g.p(x, y, w, h);
+	}
+}
+
+public class MessageDisplay
+{
+	public void i(string text, int type)
+	{
+		Console.WriteLine("info: " + text);
+	}
+}

@@ -1,0 +1,69 @@
+// Stand-in for the game's fonts, icons and text resources: fonts draw text through Graphics,
+// icons are blank placeholders, and texts are plain placeholder words.
+public class Messenger
+{
+	public static Messenger af = new Messenger();
+
+	public static Messenger adt = new Messenger();
+
+	public static Messenger an = new Messenger();
+
+	public static Messenger aa = new Messenger();
+
+	public static Messenger adw = new Messenger();
+
+	public static Messenger al = new Messenger();
+
+	public static Messenger ak = new Messenger();
+
+	public static int acv = 0;
+
+	public static int acw = 1;
+
+	public void h(Graphics g, string text, int x, int y, int align)
+	{
+		g.DrawString(text, x, y);
+	}
+
+	public void l(Graphics g, string text, int x, int y, int align, Messenger border)
+	{
+		g.DrawString(text, x, y);
+	}
+}
+
+public class fw
+{
+	public static int g = 3;
+}
+
+public class fo
+{
+	public static GameImage bdk = new GameImage("icon xu");
+
+	public static GameImage bdl = new GameImage("icon ticket");
+
+	public static GameImage bdm = new GameImage("icon luong");
+
+	public static GameImage bdn = new GameImage("icon luongKhoa");
+}
+
+public class dt
+{
+	public static void i(Graphics g, int id, int x, int y, int transform, int anchor)
+	{
+		g.af(new GameImage("small " + id), x, y, anchor);
+	}
+}
+
+public class eg
+{
+	public static string ez = "xu";
+
+	public static string fa = "luong";
+
+	public static string e = "Not enough";
+
+	public static string i = "Lucky numbers";
+
+	public static int oe;
+}
