@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class RewardSceneTests : SceneTest
@@ -13,6 +14,11 @@ public class RewardSceneTests : SceneTest
 	private static void Drop(int key)
 	{
 		Key(key);
+		Land();
+	}
+
+	private static void Land()
+	{
 		for (int i = 0; i < 60; i++)
 		{
 			Main.Frame();
@@ -23,19 +29,22 @@ public class RewardSceneTests : SceneTest
 	public void RoundGoesFromDroppedPiecesToRewardsAndBack()
 	{
 		Open(0, 1);
-		Assert.Contains("text 1 610,2", Paint());
-		Drop(1);
+		string frame = Paint();
+		Assert.Contains("text 1 610,2", frame);
+		Match piece = Regex.Match(frame, "image small 11 (-?[0-9]+),(-?[0-9]+)");
+		Tap(int.Parse(piece.Groups[1].Value), int.Parse(piece.Groups[2].Value));
+		Land();
 		Key(12);
 		Key(12);
 		RunFor(4300);
 
 		Assert.Contains("server: crack 2 count 1", this.output.ToString());
-		string frame = Paint();
+		frame = Paint();
 		Assert.Contains("fill 205,60 230x40", frame);
 		Assert.Contains("image small 100 310,70", frame);
 
-		Key(13);
-		Key(13);
+		Tap(610, 330);
+		Tap(610, 330);
 		Assert.Same(GameScene.ac(), Dialogs.bmy);
 		Assert.False(GameScene.isHudHidden);
 		Assert.DoesNotContain("image dragon", Paint());
