@@ -26,7 +26,7 @@ public class Player : IMetricSource
 
 	public int statusMe;
 
-	public int cHP = 1;
+	public int cHP;
 
 	public int xu;
 
