@@ -35,7 +35,7 @@ public class GameState
 
 public class bs
 {
-	public int idImage = -1;
+	public int idImage;
 
 	public int layer;
 
@@ -49,12 +49,12 @@ public class Actor
 {
 	public static GameImage akf = new GameImage("pointer");
 
-	public virtual void c(Graphics g)
+	public void c(Graphics g)
 	{
 	}
 }
 
-public class Effect : Actor
+public class Effect
 {
 	public Effect(int id, int x, int y, int layer, int loop, int time)
 	{
