@@ -345,7 +345,7 @@ public class RewardScene : BaseScreen
 							this.pieces[i].x += this.pieces[i].vx * this.pieces[i].dir;
 							this.pieces[i].vx -= 3;
 						}
-						if (this.pieces[i].y == -10)
+						if (this.pieces[i].y <= -10)
 						{
 							this.pieces[i].isPaint = false;
 						}
@@ -473,7 +473,7 @@ public class RewardScene : BaseScreen
 		{
 			this.HandleTouch();
 		}
-		for (int i = 1; i < 8; i++)
+		for (int i = 1; i < 8 && i <= this.pieces.Length; i++)
 		{
 			if (Dialogs.blq[i])
 			{
@@ -543,7 +543,15 @@ public class RewardScene : BaseScreen
 		{
 			money = Player.k().et();
 		}
-		if (this.GetTicketPieces() >= this.ticketCount && money < this.totalCost + this.pricePerPiece)
+		int selected = 0;
+		for (int i = 0; i < this.pieces.Length; i++)
+		{
+			if (i != index && this.pieces[i].yTo != -999)
+			{
+				selected++;
+			}
+		}
+		if (selected >= this.ticketCount && money < this.pricePerPiece * (selected + 1 - this.ticketCount))
 		{
 			string message = eg.e + StringDecryptor.Decrypt("挿茯Ī歭涷凙婃厝匔䏱", 63679) + ((this.currencyType != 0) ? eg.fa : eg.ez);
 			GameScene.ie.i(message, 0);
@@ -736,6 +744,7 @@ public class RewardScene : BaseScreen
 
 	private void UpdateTicketCount()
 	{
+		this.ticketCount = 0;
 		for (int i = 0; i < Player.k().arrItemBag.Length; i++)
 		{
 			ItemSlot slot = Player.k().arrItemBag[i];

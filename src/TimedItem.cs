@@ -28,7 +28,7 @@ public class TimedItem {
 		for (int i = 0; i < TimedItem.Entries.c(); i++) {
 			TimedItem entry = (TimedItem)TimedItem.Entries.d(i);
 			string str = StringDecryptor.Decrypt ("", 57437) + entry.name + StringDecryptor.Decrypt ("", 62013) + entry.delay + StringDecryptor.Decrypt ("", 58770);
-			Messenger.af.h(g, str, 25, y, 0);
+			Messenger.af.h(g, str, x, y, 0);
 			y += 10;
 		}
 	}

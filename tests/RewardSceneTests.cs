@@ -3,11 +3,11 @@ using Xunit;
 
 public class RewardSceneTests : SceneTest
 {
-	private static void Open(int xu, int tickets)
+	private static void Open(int xu, int tickets, params short[] imageIds)
 	{
 		Player.k().xu = xu;
 		Player.k().arrItemBag[0] = new ItemSlot { template = new ItemTemplate { id = 77 }, indexUI = 0, quantity = tickets };
-		RewardScene.GetInstance().Begin(new short[] { 11, 12, 13, 14, 15, 16, 17 }, 0, 10, 77);
+		RewardScene.GetInstance().Begin(imageIds, 0, 10, 77);
 		RunFor(2100);
 	}
 
@@ -28,7 +28,7 @@ public class RewardSceneTests : SceneTest
 	[Fact]
 	public void RoundGoesFromDroppedPiecesToRewardsAndBack()
 	{
-		Open(0, 1);
+		Open(0, 1, 11, 12, 13, 14, 15, 16, 17);
 		string frame = Paint();
 		Assert.Contains("text 1 610,2", frame);
 		Match piece = Regex.Match(frame, "image small 11 (-?[0-9]+),(-?[0-9]+)");
@@ -53,7 +53,7 @@ public class RewardSceneTests : SceneTest
 	[Fact]
 	public void TicketsPayFirstThenCurrencyUntilNotEnough()
 	{
-		Open(15, 1);
+		Open(15, 1, 11, 12, 13, 14, 15, 16, 17);
 		Drop(1);
 		Drop(2);
 		Assert.Contains("text 壘䒅10 530,17", Paint());
@@ -63,5 +63,14 @@ public class RewardSceneTests : SceneTest
 		Assert.Contains("info: Not enough", this.output.ToString());
 		Assert.EndsWith("xu", this.output.ToString().TrimEnd());
 		Assert.DoesNotContain("text 壘䒅20", Paint());
+	}
+
+	[Fact]
+	public void NumberKeyPastTheDealtPiecesPicksNothing()
+	{
+		Open(0, 1, 11, 12);
+		Drop(3);
+		Drop(2);
+		Assert.Contains("text 壘䒅1 590,17", Paint());
 	}
 }
