@@ -28,8 +28,8 @@ public partial class GameScene
     public int respawnY;
     public int dragonX;
     public int dragonY;
-    public int[] ks = new int[] { 0, 2, 0, -2 };
-    public int[] kt = new int[] { 1, 0, -1, 0 };
+    public int[] shakeOffsetX = new int[] { 0, 2, 0, -2 };
+    public int[] shakeOffsetY = new int[] { 1, 0, -1, 0 };
     public int shakeFrames;
     public bool isSuperPower;
     public int percentMabu;
@@ -49,10 +49,10 @@ public partial class GameScene
     public int @or;
     public int[] winnumber;
     public int[] randomNumber;
-    public int ku;
+    public int focusEffectDelay;
     public bool clickMoving;
-    public int jf;
-    public int jg;
+    public int clickX;
+    public int clickY;
     public int runArrow;
     public int viewWidth;
     public int viewHeight;
@@ -64,7 +64,7 @@ public partial class GameScene
         viewHeight = Dialogs.bmn;
     }
 
-    public static GameScene ac()
+    public static GameScene GetInstance()
     {
         if (activeScene == null)
             activeScene = new GameScene();
@@ -79,9 +79,9 @@ public partial class GameScene
 
     public override void Update()
     {
-        co();
+        ShowClickEffect();
         Player me = Player.k();
-        cn(me.mobFocus ?? me.npcFocus ?? me.charFocus ?? me.itemFocus);
+        ShowFocusEffect(me.mobFocus ?? me.npcFocus ?? me.charFocus ?? me.itemFocus);
         TimedItem.RefreshTimers();
     }
 
@@ -89,10 +89,10 @@ public partial class GameScene
     {
         if (!Dialogs.blu || !Dialogs.blv)
             return;
-        jf = Dialogs.tapX + cameraX;
-        jg = Dialogs.tapY + cameraY;
+        clickX = Dialogs.tapX + cameraX;
+        clickY = Dialogs.tapY + cameraY;
         clickMoving = true;
-        IMetricSource target = av(jf, jg);
+        IMetricSource target = FindObjectAt(clickX, clickY);
         if (target != null)
         {
             Player me = Player.k();
@@ -102,7 +102,7 @@ public partial class GameScene
         }
     }
 
-    public void cj(Graphics a, int layer)
+    public void DrawBackgrounds(Graphics a, int layer)
     {
         for (int i = 0; i < GameState.bm.c(); i++)
         {
@@ -112,19 +112,19 @@ public partial class GameScene
         }
     }
 
-    public void bl(int x, int y)
+    public void ShowDragon(int x, int y)
     {
         isRongThanXuatHien = true;
         dragonX = x;
         dragonY = y;
     }
 
-    public void bm()
+    public void HideDragon()
     {
         isRongThanXuatHien = false;
     }
 
-    public IMetricSource av(int x, int y)
+    public IMetricSource FindObjectAt(int x, int y)
     {
         IMetricSource target = FindAt(mobs, x, y);
         if (target == null)
@@ -139,13 +139,13 @@ public partial class GameScene
         for (int i = 0; i < list.c(); i++)
         {
             IMetricSource target = (IMetricSource)list.d(i);
-            if (global::fs.v(target.GetFirstMetric() - x) <= 20 && global::fs.v(target.GetSecondMetric() - y) <= 30)
+            if (global::fs.v(target.GetX() - x) <= 20 && global::fs.v(target.GetY() - y) <= 30)
                 return target;
         }
         return null;
     }
 
-    public static sbyte ea()
+    public static sbyte GetTaskNpcTemplateId()
     {
         dz task = Player.k().taskMaint;
         if (task == null)
@@ -155,10 +155,10 @@ public partial class GameScene
 
     public void dn(Graphics a)
     {
-        cp(a);
+        DrawExitArrows(a);
     }
 
-    public void dg(Graphics a)
+    public void DrawHud(Graphics a)
     {
         TimedItem.ShowEntries(a, 25, 140);
     }

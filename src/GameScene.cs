@@ -21,9 +21,9 @@ public partial class GameScene : BaseScreen, IValueStore
                         isUseFreez = false;
                         freezeTimer = 0;
                         if (activeRongThan)
-                            bl(respawnX, respawnY);
+                            ShowDragon(respawnX, respawnY);
                         else
-                            bm();
+                            HideDragon();
                     }
                     de(a);
                     a.b(-cameraX, -cameraY);
@@ -31,7 +31,7 @@ public partial class GameScene : BaseScreen, IValueStore
                     Player.k().ez(a);
                     Clock.z(a);
                     ResetScreenRect(a);
-                    dg(a);
+                    DrawHud(a);
                 }
                 return;
             }
@@ -46,7 +46,7 @@ public partial class GameScene : BaseScreen, IValueStore
         Dialogs.q(StringDecryptor.Decrypt("", 58034), 1);
         if (shakeFrames > 0)
         {
-            a.b(-cameraX + ks[shakeFrames % ks.Length], -cameraY + kt[shakeFrames % kt.Length]);
+            a.b(-cameraX + shakeOffsetX[shakeFrames % shakeOffsetX.Length], -cameraY + shakeOffsetY[shakeFrames % shakeOffsetY.Length]);
             shakeFrames--;
         }
         else
@@ -70,7 +70,7 @@ public partial class GameScene : BaseScreen, IValueStore
         }
         if (Player.k().isMabuHold && GameState.ba == 128)
             Player.k().cr(a, Player.k().asy, Player.k().asz, 0);
-        cj(a, 2);
+        DrawBackgrounds(a, 2);
         if (Player.k().cmdMenu != null && Dialogs.blj)
         {
             if (BaseScreen.sz == 20)
@@ -161,7 +161,7 @@ public partial class GameScene : BaseScreen, IValueStore
         Dialogs.q(StringDecryptor.Decrypt("", 62457), 1);
         Dialogs.q(StringDecryptor.Decrypt("", 60908), 1);
         ci(a);
-        cj(a, 3);
+        DrawBackgrounds(a, 3);
         for (int i = 0; i < npcs.c(); i++)
             ((Npc)npcs.d(i)).d(a);
         ax.g(a);
@@ -253,7 +253,7 @@ public partial class GameScene : BaseScreen, IValueStore
         Dialogs.q(StringDecryptor.Decrypt("", 61271), 1);
         Dialogs.q(StringDecryptor.Decrypt("", 62768), 1);
         Dialogs.q(StringDecryptor.Decrypt("", 63610), 1);
-        cv(a);
+        DrawTaskNpcArrow(a);
         Dialogs.q(StringDecryptor.Decrypt("", 57649), 1);
         if (!isHudHidden && kl == 1 && !Dialogs.bna.isShow)
             de(a);
@@ -315,7 +315,7 @@ public partial class GameScene : BaseScreen, IValueStore
             Dialogs.q(StringDecryptor.Decrypt("", 63104), 1);
             Dialogs.q(StringDecryptor.Decrypt("", 58976), 1);
             ResetScreenRect(a);
-            dg(a);
+            DrawHud(a);
             Dialogs.q(StringDecryptor.Decrypt("", 61137), 1);
             ResetScreenRect(a);
             if (Dialogs.blj && Dialogs.blk)
@@ -400,7 +400,7 @@ public partial class GameScene : BaseScreen, IValueStore
                 ((StatusIcon)Player.ato.d(i)).h(a, cmdMenu.x + 32 + i * 24, 55);
             for (int i = 0; i < statusIcons.c(); i++)
                 ((StatusIcon)statusIcons.d(i)).i(a, cmdMenu.x + (Player.ato.c() == 0 ? 25 : 5), (Player.ato.c() == 0 ? 45 : 90) + i * 12);
-            cm(a);
+            DrawLotteryNumbers(a);
             if (eg.oe == 1)
             {
                 long time = Clock.l() + timeOffset;
@@ -413,7 +413,7 @@ public partial class GameScene : BaseScreen, IValueStore
             }
         }
     }
-    private void cm(Graphics a)
+    private void DrawLotteryNumbers(Graphics a)
     {
         if (@or != 0)
         {
@@ -425,14 +425,14 @@ public partial class GameScene : BaseScreen, IValueStore
             Messenger.aa.h(a, numbers + string.Empty, 68, 65, 2);
         }
     }
-    private void cn(IMetricSource target)
+    private void ShowFocusEffect(IMetricSource target)
     {
         if (target != null)
         {
-            if (ku <= 0)
+            if (focusEffectDelay <= 0)
             {
-                ku = 10;
-                int targetX = target.GetFirstMetric();
+                focusEffectDelay = 10;
+                int targetX = target.GetX();
                 int range = 0;
                 int distance = global::fs.v(Player.k().asy - targetX);
                 if (distance <= 80)
@@ -446,30 +446,30 @@ public partial class GameScene : BaseScreen, IValueStore
                 global::fs.h(StringDecryptor.Decrypt("", 58293) + range);
                 if (target.Equals(Player.k().mobFocus) || ((target.Equals(Player.k().charFocus) && Player.k().dt(Player.k().charFocus))))
                 {
-                    global::bl.a(135, target.GetFirstMetric(), target.GetSecondMetric(), range);
+                    global::bl.a(135, target.GetX(), target.GetY(), range);
                     return;
                 }
                 if (target.Equals(Player.k().npcFocus) || target.Equals(Player.k().itemFocus) || target.Equals(Player.k().charFocus))
-                    global::bl.a(136, target.GetFirstMetric(), target.GetSecondMetric(), range);
+                    global::bl.a(136, target.GetX(), target.GetY(), range);
             }
         }
     }
-    private void co()
+    private void ShowClickEffect()
     {
-        if (ku > 0)
-            ku = ku - 1;
+        if (focusEffectDelay > 0)
+            focusEffectDelay = focusEffectDelay - 1;
         if (!clickMoving)
             return;
         clickMoving = false;
-        IMetricSource target = av(jf, jg);
+        IMetricSource target = FindObjectAt(clickX, clickY);
         if (target != null)
         {
             if (!target.Equals(Player.k().npcFocus) || GameState.ba != 51)
                 return;
         }
-        global::bl.a(134, jf, jg + Dialogs.dj / 2, 3);
+        global::bl.a(134, clickX, clickY + Dialogs.dj / 2, 3);
     }
-    private void cp(Graphics a)
+    private void DrawExitArrows(Graphics a)
     {
         int offset = 10;
         dz task = Player.k().taskMaint;
@@ -550,18 +550,18 @@ public partial class GameScene : BaseScreen, IValueStore
         for (int i = 0; i < npcs.c(); i++)
         {
             Npc npc = (Npc)npcs.d(i);
-            if (npc.template.npcTemplateId == ea())
+            if (npc.template.npcTemplateId == GetTaskNpcTemplateId())
                 return npc;
         }
         return null;
     }
-    private void cv(Graphics a)
+    private void DrawTaskNpcArrow(Graphics a)
     {
         try
         {
             if (global::av.ahc == null)
             {
-                sbyte templateId = ea();
+                sbyte templateId = GetTaskNpcTemplateId();
                 if (templateId != -1)
                 {
                     Npc nearest = null;

@@ -4,7 +4,7 @@ public interface IValueStore
 
 public interface IMetricSource
 {
-	int GetFirstMetric();
+	int GetX();
 
-	int GetSecondMetric();
+	int GetY();
 }

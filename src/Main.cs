@@ -11,8 +11,8 @@ public class Main
 		Dialogs.bmo = width / 2;
 		Dialogs.bmp = height / 2;
 		Dialogs.ble = Clock.l();
-		GameScene.ac().OnEnter();
-		GameScene.ac().kq = true;
+		GameScene.GetInstance().OnEnter();
+		GameScene.GetInstance().kq = true;
 	}
 
 	public static void Frame()

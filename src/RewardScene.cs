@@ -264,7 +264,7 @@ public class RewardScene : BaseScreen
 		{
 			this.totalCost = this.pricePerPiece * this.GetPaidPieces();
 			this.UpdateTicketCount();
-			GameScene.ac().Update();
+			GameScene.GetInstance().Update();
 			if (this.startTime - Dialogs.ble > 0L)
 			{
 				for (int i = 0; i < this.pieces.Length; i++)
@@ -469,7 +469,7 @@ public class RewardScene : BaseScreen
 		{
 			return;
 		}
-		if (Dialogs.blj && !eq_IsShow() && !Dialogs.bmz.showMenu)
+		if (Dialogs.blj && !IsChatShown() && !Dialogs.bmz.showMenu)
 		{
 			this.HandleTouch();
 		}
@@ -494,7 +494,7 @@ public class RewardScene : BaseScreen
 		Dialogs.ar();
 	}
 
-	private static bool eq_IsShow()
+	private static bool IsChatShown()
 	{
 		return ChatPanel.d().isShow;
 	}
@@ -570,8 +570,8 @@ public class RewardScene : BaseScreen
 		}
 		if (button != 0)
 		{
-			GameScene.ac().isRongThanXuatHien = false;
-			GameScene.ac().OnEnter();
+			GameScene.GetInstance().isRongThanXuatHien = false;
+			GameScene.GetInstance().OnEnter();
 			return;
 		}
 		if (this.state < 2)
@@ -594,7 +594,7 @@ public class RewardScene : BaseScreen
 	{
 		try
 		{
-			GameScene.ac().Draw(g);
+			GameScene.GetInstance().Draw(g);
 			g.b(-GameScene.cameraX, -GameScene.cameraY);
 			g.b(0, Dialogs.dj);
 			for (int i = 0; i < this.pieces.Length; i++)
@@ -703,7 +703,7 @@ public class RewardScene : BaseScreen
 	public override void OnEnter()
 	{
 		GameScene.isHudHidden = true;
-		GameScene.ac().isRongThanXuatHien = true;
+		GameScene.GetInstance().isRongThanXuatHien = true;
 		base.OnEnter();
 	}
 

@@ -72,12 +72,12 @@ public class Player : IMetricSource
 		return true;
 	}
 
-	public int GetFirstMetric()
+	public int GetX()
 	{
 		return this.asy;
 	}
 
-	public int GetSecondMetric()
+	public int GetY()
 	{
 		return this.asz;
 	}
@@ -168,12 +168,12 @@ public class Mob : IMetricSource
 
 	public int y;
 
-	public int GetFirstMetric()
+	public int GetX()
 	{
 		return this.x;
 	}
 
-	public int GetSecondMetric()
+	public int GetY()
 	{
 		return this.y;
 	}

@@ -74,7 +74,7 @@ public class GameSceneTests : SceneTest
 	[Fact]
 	public void FreezeFlashEndsWithTheDragonComingOrLeaving()
 	{
-		GameScene scene = GameScene.ac();
+		GameScene scene = GameScene.GetInstance();
 		scene.isUseFreez = true;
 		scene.activeRongThan = true;
 		scene.respawnX = 400;
