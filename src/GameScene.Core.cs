@@ -104,9 +104,9 @@ public partial class GameScene
 
     public void DrawBackgrounds(Graphics a, int layer)
     {
-        for (int i = 0; i < GameState.bm.c(); i++)
+        for (int i = 0; i < GameState.bm.Count(); i++)
         {
-            bs background = (bs)GameState.bm.d(i);
+            bs background = (bs)GameState.bm.ElementAt(i);
             if (background.idImage != -1 && background.layer == layer)
                 background.g(a);
         }
@@ -136,9 +136,9 @@ public partial class GameScene
 
     private static IMetricSource FindAt(ItemList list, int x, int y)
     {
-        for (int i = 0; i < list.c(); i++)
+        for (int i = 0; i < list.Count(); i++)
         {
-            IMetricSource target = (IMetricSource)list.d(i);
+            IMetricSource target = (IMetricSource)list.ElementAt(i);
             if (global::fs.v(target.GetX() - x) <= 20 && global::fs.v(target.GetY() - y) <= 30)
                 return target;
         }

@@ -62,9 +62,9 @@ public partial class GameScene : BaseScreen, IValueStore
         ax.e(a);
         GameState.s(a);
         GameState.u(a);
-        for (int i = 0; i < characters.c(); i++)
+        for (int i = 0; i < characters.Count(); i++)
         {
-            Player character = (Player)characters.d(i);
+            Player character = (Player)characters.ElementAt(i);
             if (character.isMabuHold && GameState.ba == 128)
                 character.cr(a, character.asy, character.asz, 0);
         }
@@ -81,27 +81,27 @@ public partial class GameScene : BaseScreen, IValueStore
         Dialogs.q(StringDecryptor.Decrypt("", 61021), 1);
         Dialogs.q(StringDecryptor.Decrypt("", 61330), 1);
         au.w(a);
-        for (int i = 0; i < az.t.c(); i++)
-            ((az)az.t.d(i)).ez(a);
-        for (int i = 0; i < ec.aom.c(); i++)
-            ((ec)ec.aom.d(i)).b(a);
-        for (int i = 0; i < npcs.c(); i++)
+        for (int i = 0; i < az.t.Count(); i++)
+            ((az)az.t.ElementAt(i)).ez(a);
+        for (int i = 0; i < ec.aom.Count(); i++)
+            ((ec)ec.aom.ElementAt(i)).b(a);
+        for (int i = 0; i < npcs.Count(); i++)
         {
-            Npc npc = (Npc)npcs.d(i);
+            Npc npc = (Npc)npcs.ElementAt(i);
             if (npc.cHP > 0)
                 npc.cl(a);
         }
-        for (int i = 0; i < npcs.c(); i++)
-            ((Npc)npcs.d(i)).ez(a);
+        for (int i = 0; i < npcs.Count(); i++)
+            ((Npc)npcs.ElementAt(i)).ez(a);
         a.b(0, Dialogs.dj);
         Dialogs.q(StringDecryptor.Decrypt("", 62805), 1);
         Dialogs.q(StringDecryptor.Decrypt("", 63373), 1);
-        for (int i = 0; i < characters.c(); i++)
+        for (int i = 0; i < characters.Count(); i++)
         {
             Player character = null;
             try
             {
-                character = (Player)characters.d(i);
+                character = (Player)characters.ElementAt(i);
             }
             catch (System.Exception exception)
             {
@@ -112,16 +112,16 @@ public partial class GameScene : BaseScreen, IValueStore
         }
         Player.k().cl(a);
         ax.f(a);
-        for (int i = 0; i < mobs.c(); i++)
-            ((Mob)mobs.d(i)).ez(a);
-        for (int i = 0; i < ec.aom.c(); i++)
-            ((ec)ec.aom.d(i)).c(a);
-        for (int i = 0; i < characters.c(); i++)
+        for (int i = 0; i < mobs.Count(); i++)
+            ((Mob)mobs.ElementAt(i)).ez(a);
+        for (int i = 0; i < ec.aom.Count(); i++)
+            ((ec)ec.aom.ElementAt(i)).c(a);
+        for (int i = 0; i < characters.Count(); i++)
         {
             Player character = null;
             try
             {
-                character = (Player)characters.d(i);
+                character = (Player)characters.ElementAt(i);
             }
             catch (System.Exception)
             {
@@ -135,12 +135,12 @@ public partial class GameScene : BaseScreen, IValueStore
             Player.k().ct(a);
             Player.k().bf(a);
         }
-        for (int i = 0; i < characters.c(); i++)
+        for (int i = 0; i < characters.Count(); i++)
         {
             Player character = null;
             try
             {
-                character = (Player)characters.d(i);
+                character = (Player)characters.ElementAt(i);
             }
             catch (System.Exception exception)
             {
@@ -152,8 +152,8 @@ public partial class GameScene : BaseScreen, IValueStore
                 character.bf(a);
             }
         }
-        for (int i = 0; i < effects.c(); i++)
-            ((Actor)effects.d(i)).c(a);
+        for (int i = 0; i < effects.Count(); i++)
+            ((Actor)effects.ElementAt(i)).c(a);
         a.b(0, -Dialogs.dj);
         Dialogs.q(StringDecryptor.Decrypt("", 57673), 1);
         dn(a);
@@ -162,21 +162,21 @@ public partial class GameScene : BaseScreen, IValueStore
         Dialogs.q(StringDecryptor.Decrypt("", 60908), 1);
         ci(a);
         DrawBackgrounds(a, 3);
-        for (int i = 0; i < npcs.c(); i++)
-            ((Npc)npcs.d(i)).d(a);
+        for (int i = 0; i < npcs.Count(); i++)
+            ((Npc)npcs.ElementAt(i)).d(a);
         ax.g(a);
-        for (int i = 0; i < npcs.c(); i++)
+        for (int i = 0; i < npcs.Count(); i++)
         {
-            Npc npc = (Npc)npcs.d(i);
+            Npc npc = (Npc)npcs.ElementAt(i);
             if (npc.chatInfo != null && npc != null)
                 npc.chatInfo.b(a, npc.asy, npc.asz - npc.atb - Dialogs.dj, npc.cdir);
         }
-        for (int i = 0; i < characters.c(); i++)
+        for (int i = 0; i < characters.Count(); i++)
         {
             Player character = null;
             try
             {
-                character = (Player)characters.d(i);
+                character = (Player)characters.ElementAt(i);
             }
             catch (System.Exception)
             {
@@ -187,9 +187,9 @@ public partial class GameScene : BaseScreen, IValueStore
         if (Player.k().chatInfo != null)
             Player.k().chatInfo.b(a, Player.k().asy, Player.k().asz - Player.k().atb, Player.k().cdir);
         au.u(a);
-        for (int i = 0; i < GameState.bm.c(); i++)
+        for (int i = 0; i < GameState.bm.Count(); i++)
         {
-            bs background = (bs)GameState.bm.d(i);
+            bs background = (bs)GameState.bm.ElementAt(i);
             if (background.idImage != -1 && background.layer > 3)
                 background.g(a);
         }
@@ -222,9 +222,9 @@ public partial class GameScene : BaseScreen, IValueStore
         }
         au.g(a);
         bool drawClouds = true;
-        for (int i = 0; i < au.afy.c(); i++)
+        for (int i = 0; i < au.afy.Count(); i++)
         {
-            if (((au)au.afy.d(i)).typeEff == 0)
+            if (((au)au.afy.ElementAt(i)).typeEff == 0)
             {
                 drawClouds = false;
                 break;
@@ -289,12 +289,12 @@ public partial class GameScene : BaseScreen, IValueStore
                 if (Player.k().tFusion >= 100)
                     Player.k().eh();
             }
-            for (int i = 0; i < characters.c(); i++)
+            for (int i = 0; i < characters.Count(); i++)
             {
                 Player character = null;
                 try
                 {
-                    character = (Player)characters.d(i);
+                    character = (Player)characters.ElementAt(i);
                 }
                 catch (System.Exception)
                 {
@@ -329,22 +329,22 @@ public partial class GameScene : BaseScreen, IValueStore
                     a.af(Actor.akf, cmdMenu.x + 7, cmdMenu.y + 15, 3);
             }
             ResetScreenRect(a);
-            int listTop = 100 + (Player.ato.c() == 0 ? 0 : statusIcons.c() * 12);
+            int listTop = 100 + (Player.ato.Count() == 0 ? 0 : statusIcons.Count() * 12);
             if (Player.k().clan != null)
             {
                 int leftCount = 0;
                 int rightCount = 0;
                 int maxRows = (Dialogs.bmn - 100 - 60) / 12;
-                for (int i = 0; i < characters.c(); i++)
+                for (int i = 0; i < characters.Count(); i++)
                 {
-                    Player member = (Player)characters.d(i);
+                    Player member = (Player)characters.ElementAt(i);
                     if (member.clanID != -1 && member.clanID == Player.k().clan.ID)
                     {
                         if (member.bz() && member.asy < Player.k().asy)
                         {
                             int leftRows = maxRows;
-                            if (Player.ato.c() != 0)
-                                leftRows -= statusIcons.c();
+                            if (Player.ato.Count() != 0)
+                                leftRows -= statusIcons.Count();
                             if (leftCount <= leftRows)
                             {
                                 Messenger.an.l(a, member.cName, 20, listTop - 12 + leftCount * 12, Messenger.acv, Messenger.ak);
@@ -396,10 +396,10 @@ public partial class GameScene : BaseScreen, IValueStore
                         tPower = -1;
                 }
             }
-            for (int i = 0; i < Player.ato.c(); i++)
-                ((StatusIcon)Player.ato.d(i)).h(a, cmdMenu.x + 32 + i * 24, 55);
-            for (int i = 0; i < statusIcons.c(); i++)
-                ((StatusIcon)statusIcons.d(i)).i(a, cmdMenu.x + (Player.ato.c() == 0 ? 25 : 5), (Player.ato.c() == 0 ? 45 : 90) + i * 12);
+            for (int i = 0; i < Player.ato.Count(); i++)
+                ((StatusIcon)Player.ato.ElementAt(i)).h(a, cmdMenu.x + 32 + i * 24, 55);
+            for (int i = 0; i < statusIcons.Count(); i++)
+                ((StatusIcon)statusIcons.ElementAt(i)).i(a, cmdMenu.x + (Player.ato.Count() == 0 ? 25 : 5), (Player.ato.Count() == 0 ? 45 : 90) + i * 12);
             DrawLotteryNumbers(a);
             if (eg.oe == 1)
             {
@@ -475,9 +475,9 @@ public partial class GameScene : BaseScreen, IValueStore
         dz task = Player.k().taskMaint;
         if (task != null && task.taskId == 0 && (task.index != 1 && task.index < 6 || task.index == 0))
             return;
-        for (int i = 0; i < GameState.bk.c(); i++)
+        for (int i = 0; i < GameState.bk.Count(); i++)
         {
-            Popup exit = (Popup)GameState.bk.d(i);
+            Popup exit = (Popup)GameState.bk.ElementAt(i);
             if (exit.minY == 0 || exit.maxY >= GameState.bkt - 24)
             {
                 if (exit.maxY <= GameState.bkt / 2)
@@ -511,9 +511,9 @@ public partial class GameScene : BaseScreen, IValueStore
     }
     public static Npc FindNpcById(short templateId)
     {
-        for (int i = 0; i < npcs.c(); i++)
+        for (int i = 0; i < npcs.Count(); i++)
         {
-            Npc npc = (Npc)npcs.d(i);
+            Npc npc = (Npc)npcs.ElementAt(i);
             if (npc.template.npcTemplateId == templateId)
                 return npc;
         }
@@ -523,9 +523,9 @@ public partial class GameScene : BaseScreen, IValueStore
     {
         if (Player.k() != null && charId == Player.k().charID)
             return Player.k();
-        for (int i = 0; i < characters.c(); i++)
+        for (int i = 0; i < characters.Count(); i++)
         {
-            Player character = (Player)characters.d(i);
+            Player character = (Player)characters.ElementAt(i);
             if (character.charID == charId)
                 return character;
         }
@@ -533,13 +533,13 @@ public partial class GameScene : BaseScreen, IValueStore
     }
     public static Mob GetMobByIndex(sbyte index)
     {
-        return (Mob)mobs.d(index);
+        return (Mob)mobs.ElementAt(index);
     }
     public static Mob FindMobById(int mobId)
     {
-        for (int i = 0; i < mobs.c(); i++)
+        for (int i = 0; i < mobs.Count(); i++)
         {
-            Mob mob = (Mob)mobs.d(i);
+            Mob mob = (Mob)mobs.ElementAt(i);
             if (mob.mobId == mobId)
                 return mob;
         }
@@ -547,9 +547,9 @@ public partial class GameScene : BaseScreen, IValueStore
     }
     public static Npc FindNpcOfCurrentType()
     {
-        for (int i = 0; i < npcs.c(); i++)
+        for (int i = 0; i < npcs.Count(); i++)
         {
-            Npc npc = (Npc)npcs.d(i);
+            Npc npc = (Npc)npcs.ElementAt(i);
             if (npc.template.npcTemplateId == GetTaskNpcTemplateId())
                 return npc;
         }
@@ -565,9 +565,9 @@ public partial class GameScene : BaseScreen, IValueStore
                 if (templateId != -1)
                 {
                     Npc nearest = null;
-                    for (int i = 0; i < npcs.c(); i++)
+                    for (int i = 0; i < npcs.Count(); i++)
                     {
-                        Npc npc = (Npc)npcs.d(i);
+                        Npc npc = (Npc)npcs.ElementAt(i);
                         if (npc.template.npcTemplateId == templateId)
                         {
                             if (nearest == null)

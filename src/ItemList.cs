@@ -4,22 +4,22 @@ public class ItemList
 {
 	private List<object> items = new List<object>();
 
-	public int c()
+	public int Count()
 	{
 		return this.items.Count;
 	}
 
-	public object d(int index)
+	public object ElementAt(int index)
 	{
 		return this.items[index];
 	}
 
-	public void h(int index)
+	public void RemoveAt(int index)
 	{
 		this.items.RemoveAt(index);
 	}
 
-	public void a(object item)
+	public void Add(object item)
 	{
 		this.items.Add(item);
 	}

@@ -11,8 +11,8 @@ public class TimedItem {
 	}
 
 	public static void RefreshTimers() {
-		for (int i = 0; i < TimedItem.Entries.c(); i++) {
-			TimedItem entry = (TimedItem)TimedItem.Entries.d(i);
+		for (int i = 0; i < TimedItem.Entries.Count(); i++) {
+			TimedItem entry = (TimedItem)TimedItem.Entries.ElementAt(i);
 			long num = Clock.l() - entry.timeUse;
 			long num2 = entry.delay * 1000;
 			if (num > num2) {
@@ -25,8 +25,8 @@ public class TimedItem {
 	
 	
 	public static void ShowEntries(Graphics g, int x, int y) {
-		for (int i = 0; i < TimedItem.Entries.c(); i++) {
-			TimedItem entry = (TimedItem)TimedItem.Entries.d(i);
+		for (int i = 0; i < TimedItem.Entries.Count(); i++) {
+			TimedItem entry = (TimedItem)TimedItem.Entries.ElementAt(i);
 			string str = StringDecryptor.Decrypt ("", 57437) + entry.name + StringDecryptor.Decrypt ("", 62013) + entry.delay + StringDecryptor.Decrypt ("", 58770);
 			Messenger.af.h(g, str, x, y, 0);
 			y += 10;
@@ -35,8 +35,8 @@ public class TimedItem {
 
 	 
 	public static bool ContainsId(int itemId) {
-		for (int i = 0; i < TimedItem.Entries.c(); i++) {
-			int num = ((TimedItem)TimedItem.Entries.d(i)).id;
+		for (int i = 0; i < TimedItem.Entries.Count(); i++) {
+			int num = ((TimedItem)TimedItem.Entries.ElementAt(i)).id;
 			if (num == itemId) {
 				return true;
 			}
@@ -47,10 +47,10 @@ public class TimedItem {
 	
 
 	public static void RemoveById(int itemId) {
-		for (int i = 0; i < TimedItem.Entries.c(); i++) {
-			int num = ((TimedItem)TimedItem.Entries.d(i)).id;
+		for (int i = 0; i < TimedItem.Entries.Count(); i++) {
+			int num = ((TimedItem)TimedItem.Entries.ElementAt(i)).id;
 			if (num == itemId) {
-				TimedItem.Entries.h(i);
+				TimedItem.Entries.RemoveAt(i);
 				break;
 			}
 		}

@@ -78,21 +78,21 @@ public abstract class SceneTest : IDisposable
 	protected static Player AddCharacter(int id, string name, int x, int clanId)
 	{
 		Player character = new Player { charID = id, cName = name, asy = x, asz = 300, clanID = clanId };
-		GameScene.characters.a(character);
+		GameScene.characters.Add(character);
 		return character;
 	}
 
 	protected static Npc AddNpc(int template, int x)
 	{
 		Npc npc = new Npc { template = new NpcTemplate { npcTemplateId = template }, asy = x, asz = 300 };
-		GameScene.npcs.a(npc);
+		GameScene.npcs.Add(npc);
 		return npc;
 	}
 
 	protected static Mob AddMob(int id, int x)
 	{
 		Mob mob = new Mob { mobId = id, x = x, y = 300 };
-		GameScene.mobs.a(mob);
+		GameScene.mobs.Add(mob);
 		return mob;
 	}
 }
