@@ -20,7 +20,7 @@ public class BaseScreen
 
 	public virtual void OnEnter()
 	{
-		Dialogs.bmy = this;
+		Dialogs.currentScreen = this;
 	}
 }
 

@@ -1,22 +1,22 @@
 public class Dialogs
 {
-	public static int bmm;
+	public static int screenWidth;
 
-	public static int bmn;
+	public static int screenHeight;
 
-	public static int bmo;
+	public static int halfScreenWidth;
 
-	public static int bmp;
+	public static int halfScreenHeight;
 
-	public static int bmg;
+	public static int gameTick;
 
 	public static int dj;
 
-	public static bool blj;
+	public static bool isTouch;
 
 	public static bool blk;
 
-	public static bool blg;
+	public static bool lowGraphics;
 
 	public static bool blu;
 
@@ -26,17 +26,17 @@ public class Dialogs
 
 	public static int tapY;
 
-	public static long ble;
+	public static long timeNow;
 
-	public static bool[] blq = new bool[14];
+	public static bool[] keyPressed = new bool[14];
 
-	public static Panel bna = new Panel();
+	public static Panel panel = new Panel();
 
 	public static object bne;
 
-	public static BaseScreen bmy;
+	public static BaseScreen currentScreen;
 
-	public static Menu bmz = new Menu();
+	public static Menu menu = new Menu();
 
 	public static PanelPainter bnk = new PanelPainter();
 
@@ -48,24 +48,24 @@ public class Dialogs
 	public static void aa(Graphics g)
 	{
 		g.q(0);
-		g.p(0, 0, Dialogs.bmm, Dialogs.bmn);
+		g.p(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
 	}
 
-	public static GameImage bl(string path)
+	public static GameImage LoadImage(string path)
 	{
 		return new GameImage(path);
 	}
 
-	public static bool ap(int x, int y, int w, int h)
+	public static bool IsTapIn(int x, int y, int w, int h)
 	{
 		return Dialogs.tapX >= x && Dialogs.tapX < x + w && Dialogs.tapY >= y && Dialogs.tapY < y + h;
 	}
 
-	public static void ar()
+	public static void ClearKeys()
 	{
-		for (int i = 0; i < Dialogs.blq.Length; i++)
+		for (int i = 0; i < Dialogs.keyPressed.Length; i++)
 		{
-			Dialogs.blq[i] = false;
+			Dialogs.keyPressed[i] = false;
 		}
 	}
 }

@@ -5,13 +5,13 @@ public partial class GameScene
     public static int axn;
     public static object[] axv = new object[14];
     public static MessageDisplay ie = new MessageDisplay();
-    public static GameImage ho = Dialogs.bl("button");
-    public static GameImage hp = Dialogs.bl("button pressed");
-    public static GameImage hk = Dialogs.bl("menu button");
-    public static GameImage hj = Dialogs.bl("menu button small");
-    public static GameImage im = Dialogs.bl("mabu bar");
-    public static GameImage ij = Dialogs.bl("mabu bar frame");
-    public static GameImage arrowSprite = Dialogs.bl("arrow");
+    public static GameImage ho = Dialogs.LoadImage("button");
+    public static GameImage hp = Dialogs.LoadImage("button pressed");
+    public static GameImage hk = Dialogs.LoadImage("menu button");
+    public static GameImage hj = Dialogs.LoadImage("menu button small");
+    public static GameImage im = Dialogs.LoadImage("mabu bar");
+    public static GameImage ij = Dialogs.LoadImage("mabu bar frame");
+    public static GameImage arrowSprite = Dialogs.LoadImage("arrow");
     public static bool isHudHidden;
     public static ItemList characters = new ItemList();
     public static ItemList npcs = new ItemList();
@@ -60,8 +60,8 @@ public partial class GameScene
 
     public GameScene()
     {
-        viewWidth = Dialogs.bmm;
-        viewHeight = Dialogs.bmn;
+        viewWidth = Dialogs.screenWidth;
+        viewHeight = Dialogs.screenHeight;
     }
 
     public static GameScene GetInstance()

@@ -10,10 +10,10 @@ public partial class GameScene : BaseScreen, IValueStore
         if (isFreez || (isUseFreez && global::av.ahc == null))
         {
             freezeTimer++;
-            if ((freezeTimer < 30 && freezeTimer >= 0 && Dialogs.bmg % 4 == 0) || ((freezeTimer >= 30 && freezeTimer <= 50) && Dialogs.bmg % 3 == 0) || freezeTimer > 50)
+            if ((freezeTimer < 30 && freezeTimer >= 0 && Dialogs.gameTick % 4 == 0) || ((freezeTimer >= 30 && freezeTimer <= 50) && Dialogs.gameTick % 3 == 0) || freezeTimer > 50)
             {
                 a.q(16777215);
-                a.p(0, 0, Dialogs.bmm, Dialogs.bmn);
+                a.p(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
                 if (freezeTimer > 50)
                 {
                     if (isUseFreez)
@@ -55,7 +55,7 @@ public partial class GameScene : BaseScreen, IValueStore
         }
         if (isSuperPower)
         {
-            int shakeX = Dialogs.bmg % 3 != 0 ? -3 : 3;
+            int shakeX = Dialogs.gameTick % 3 != 0 ? -3 : 3;
             a.b(shakeX, 0);
         }
         au.t(a);
@@ -71,7 +71,7 @@ public partial class GameScene : BaseScreen, IValueStore
         if (Player.k().isMabuHold && GameState.ba == 128)
             Player.k().cr(a, Player.k().asy, Player.k().asz, 0);
         DrawBackgrounds(a, 2);
-        if (Player.k().cmdMenu != null && Dialogs.blj)
+        if (Player.k().cmdMenu != null && Dialogs.isTouch)
         {
             if (BaseScreen.sz == 20)
                 a.af(hk, Player.k().cmdMenu.x + cameraX, Player.k().cmdMenu.y + cameraY, Graphics.adz | Graphics.aea);
@@ -107,7 +107,7 @@ public partial class GameScene : BaseScreen, IValueStore
             {
                 b.c(StringDecryptor.Decrypt("", 61504) + exception.ToString());
             }
-            if (character != null && (!Dialogs.bna.isShow || !Dialogs.bna.gw()) && character.isShadown)
+            if (character != null && (!Dialogs.panel.isShow || !Dialogs.panel.gw()) && character.isShadown)
                 character.cl(a);
         }
         Player.k().cl(a);
@@ -126,7 +126,7 @@ public partial class GameScene : BaseScreen, IValueStore
             catch (System.Exception)
             {
             }
-            if (character != null && (!Dialogs.bna.isShow || !Dialogs.bna.gw()))
+            if (character != null && (!Dialogs.panel.isShow || !Dialogs.panel.gw()))
                 character.ez(a);
         }
         Player.k().ez(a);
@@ -146,7 +146,7 @@ public partial class GameScene : BaseScreen, IValueStore
             {
                 b.c(StringDecryptor.Decrypt("", 58549) + exception.ToString());
             }
-            if (character != null && (!Dialogs.bna.isShow || !Dialogs.bna.gw()) && (character.skillPaint != null && character.bx() != null && character.indexSkill < character.bx().Length))
+            if (character != null && (!Dialogs.panel.isShow || !Dialogs.panel.gw()) && (character.skillPaint != null && character.bx() != null && character.indexSkill < character.bx().Length))
             {
                 character.ct(a);
                 character.bf(a);
@@ -202,14 +202,14 @@ public partial class GameScene : BaseScreen, IValueStore
                 a.af(im, GameState.bks / 2 - Graphics.ap(im) / 2, 220, 0);
                 a.f(GameState.bks / 2 - Graphics.ap(im) / 2, 220, barWidth, 10);
                 a.af(ij, GameState.bks / 2 - Graphics.ap(im) / 2, 220, 0);
-                a.f(0, 0, Dialogs.bmm, Dialogs.bmn);
+                a.f(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
             }
             if (mabuEff)
             {
                 tMabuEff++;
-                if (Dialogs.bmg % 3 == 0)
+                if (Dialogs.gameTick % 3 == 0)
                     ax.a(new Effect(19, global::fs.q(GameState.bks / 2 - 50, GameState.bks / 2 + 50), 340, 2, 1, -1));
-                if (Dialogs.bmg % 15 == 0)
+                if (Dialogs.gameTick % 15 == 0)
                     ax.a(new Effect(18, global::fs.q(GameState.bks / 2 - 5, GameState.bks / 2 + 5), global::fs.q(300, 320), 2, 1, -1));
                 if (tMabuEff == 100)
                     bh(GameState.bks / 2, 300);
@@ -244,7 +244,7 @@ public partial class GameScene : BaseScreen, IValueStore
                     int cloudX = 100 + i * (Graphics.ap(GameState.cn) + 50) - cameraX / 2;
                     int cloudY = -20;
                     int cloudWidth = Graphics.ap(GameState.cn);
-                    if (cloudX + cloudWidth >= cameraX && cloudX <= cameraX + Dialogs.bmm && (cloudY + Graphics.aq(GameState.cn) >= cameraY && cloudY <= cameraY + Dialogs.bmn))
+                    if (cloudX + cloudWidth >= cameraX && cloudX <= cameraX + Dialogs.screenWidth && (cloudY + Graphics.aq(GameState.cn) >= cameraY && cloudY <= cameraY + Dialogs.screenHeight))
                         a.af(GameState.cn, 100 + i * (Graphics.ap(GameState.cn) + 50) - cameraX / 2, cloudY, 0);
                 }
             }
@@ -255,7 +255,7 @@ public partial class GameScene : BaseScreen, IValueStore
         Dialogs.q(StringDecryptor.Decrypt("", 63610), 1);
         DrawTaskNpcArrow(a);
         Dialogs.q(StringDecryptor.Decrypt("", 57649), 1);
-        if (!isHudHidden && kl == 1 && !Dialogs.bna.isShow)
+        if (!isHudHidden && kl == 1 && !Dialogs.panel.isShow)
             de(a);
         ResetScreenRect(a);
         if (!isHudHidden)
@@ -281,10 +281,10 @@ public partial class GameScene : BaseScreen, IValueStore
             if (Player.k().isFusion)
             {
                 Player.k().tFusion++;
-                if (Dialogs.bmg % 3 == 0)
+                if (Dialogs.gameTick % 3 == 0)
                 {
                     a.q(16777215);
-                    a.p(0, 0, Dialogs.bmm, Dialogs.bmn);
+                    a.p(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
                 }
                 if (Player.k().tFusion >= 100)
                     Player.k().eh();
@@ -302,10 +302,10 @@ public partial class GameScene : BaseScreen, IValueStore
                 if (character != null && character.isFusion && Player.db(character))
                 {
                     character.tFusion++;
-                    if (Dialogs.bmg % 3 == 0)
+                    if (Dialogs.gameTick % 3 == 0)
                     {
                         a.q(16777215);
-                        a.p(0, 0, Dialogs.bmm, Dialogs.bmn);
+                        a.p(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
                     }
                     if (character.tFusion >= 100)
                         character.eh();
@@ -318,11 +318,11 @@ public partial class GameScene : BaseScreen, IValueStore
             DrawHud(a);
             Dialogs.q(StringDecryptor.Decrypt("", 61137), 1);
             ResetScreenRect(a);
-            if (Dialogs.blj && Dialogs.blk)
+            if (Dialogs.isTouch && Dialogs.blk)
                 cx(a);
             ResetScreenRect(a);
             et(a);
-            if (!Dialogs.bna.isShow && Dialogs.bne == null && global::av.ahc == null && global::av.ahd == null && Dialogs.bmy.Equals(activeScene))
+            if (!Dialogs.panel.isShow && Dialogs.bne == null && global::av.ahc == null && global::av.ahd == null && Dialogs.currentScreen.Equals(activeScene))
             {
                 base.Draw(a);
                 if (BaseScreen.ta == 1 && cmdMenu != null)
@@ -334,7 +334,7 @@ public partial class GameScene : BaseScreen, IValueStore
             {
                 int leftCount = 0;
                 int rightCount = 0;
-                int maxRows = (Dialogs.bmn - 100 - 60) / 12;
+                int maxRows = (Dialogs.screenHeight - 100 - 60) / 12;
                 for (int i = 0; i < characters.Count(); i++)
                 {
                     Player member = (Player)characters.ElementAt(i);
@@ -354,15 +354,15 @@ public partial class GameScene : BaseScreen, IValueStore
                         }
                         else if (member.bz() && member.asy > Player.k().asy && rightCount <= maxRows)
                         {
-                            Messenger.an.l(a, member.cName, Dialogs.bmm - 25, listTop - 12 + rightCount * 12, Messenger.acw, Messenger.ak);
-                            member.ch(a, Dialogs.bmm - 15, listTop + rightCount * 12 - 5);
+                            Messenger.an.l(a, member.cName, Dialogs.screenWidth - 25, listTop - 12 + rightCount * 12, Messenger.acw, Messenger.ak);
+                            member.ch(a, Dialogs.screenWidth - 15, listTop + rightCount * 12 - 5);
                             rightCount++;
                         }
                     }
                 }
             }
             ChatPanel.d().k(a);
-            if (jm && !Dialogs.bna.isShow && Dialogs.bmg % 4 == 0)
+            if (jm && !Dialogs.panel.isShow && Dialogs.gameTick % 4 == 0)
                 a.af(Actor.akf, cmdMenu.x + 15, cmdMenu.y + 30, Graphics.aee | Graphics.adz);
             if (isSuperPower)
             {
@@ -387,10 +387,10 @@ public partial class GameScene : BaseScreen, IValueStore
                     else if (tPower > 0)
                     {
                         a.q(16777215);
-                        if (!Dialogs.blg)
-                            a.az(0, 0, Dialogs.bmm, Dialogs.bmn, 0, 0);
+                        if (!Dialogs.lowGraphics)
+                            a.az(0, 0, Dialogs.screenWidth, Dialogs.screenHeight, 0, 0);
                         else
-                            a.p(0, 0, Dialogs.bmm, Dialogs.bmn);
+                            a.p(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
                     }
                     else
                         tPower = -1;
@@ -404,7 +404,7 @@ public partial class GameScene : BaseScreen, IValueStore
             if (eg.oe == 1)
             {
                 long time = Clock.l() + timeOffset;
-                Messenger.adt.l(a, TimeFormatter.i(time), 10, Dialogs.bmn - 65, 0, Messenger.aa);
+                Messenger.adt.l(a, TimeFormatter.i(time), 10, Dialogs.screenHeight - 65, 0, Messenger.aa);
             }
             if (!oy.Equals(string.Empty))
             {
@@ -484,7 +484,7 @@ public partial class GameScene : BaseScreen, IValueStore
                 {
                     int arrowX = exit.minX + (exit.maxX - exit.minX) / 2;
                     int arrowY = exit.minY + (exit.maxY - exit.minY) / 2 + runArrow;
-                    if (Dialogs.blj)
+                    if (Dialogs.isTouch)
                         arrowY = exit.maxY + (exit.maxY - exit.minY) + runArrow + offset;
                     a.x(arrowSprite, 0, 0, 13, 16, 6, arrowX, arrowY, global::fw.g);
                 }
@@ -493,14 +493,14 @@ public partial class GameScene : BaseScreen, IValueStore
             }
             else if (exit.minX >= 0 && exit.minX < 24)
             {
-                if (!Dialogs.blj)
+                if (!Dialogs.isTouch)
                     a.x(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 12, global::fw.g);
                 else
                     a.x(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 32, global::fw.g);
             }
             else if (exit.minX <= GameState.bkq * 24 && exit.minX >= GameState.bkq * 24 - 48)
             {
-                if (!Dialogs.blj)
+                if (!Dialogs.isTouch)
                     a.x(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 12, global::fw.g);
                 else
                     a.x(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 32, global::fw.g);
@@ -576,7 +576,7 @@ public partial class GameScene : BaseScreen, IValueStore
                                 nearest = npc;
                         }
                     }
-                    if (nearest != null && nearest.statusMe != 15 && (nearest.asy <= cameraX || nearest.asy >= cameraX + viewWidth || nearest.asz <= cameraY || nearest.asz >= cameraY + viewHeight) && Dialogs.bmg % 10 >= 5)
+                    if (nearest != null && nearest.statusMe != 15 && (nearest.asy <= cameraX || nearest.asy >= cameraX + viewWidth || nearest.asz <= cameraY || nearest.asz >= cameraY + viewHeight) && Dialogs.gameTick % 10 >= 5)
                     {
                         int dx = nearest.asy - Player.k().asy;
                         int dy = nearest.asz - Player.k().asz;
@@ -589,7 +589,7 @@ public partial class GameScene : BaseScreen, IValueStore
                             {
                                 arrowX = viewWidth - 10;
                                 arrowY = viewHeight / 2 + 30;
-                                if (Dialogs.blj)
+                                if (Dialogs.isTouch)
                                     arrowY = viewHeight / 2 + 10;
                                 direction = 0;
                             }
@@ -606,7 +606,7 @@ public partial class GameScene : BaseScreen, IValueStore
                             {
                                 arrowX = viewWidth - 10;
                                 arrowY = viewHeight / 2 + 30;
-                                if (Dialogs.blj)
+                                if (Dialogs.isTouch)
                                     arrowY = viewHeight / 2 + 10;
                                 direction = 0;
                             }
@@ -623,7 +623,7 @@ public partial class GameScene : BaseScreen, IValueStore
                             {
                                 arrowX = 10;
                                 arrowY = viewHeight / 2 + 30;
-                                if (Dialogs.blj)
+                                if (Dialogs.isTouch)
                                     arrowY = viewHeight / 2 + 10;
                                 direction = 3;
                             }
@@ -640,7 +640,7 @@ public partial class GameScene : BaseScreen, IValueStore
                             {
                                 arrowX = 10;
                                 arrowY = viewHeight / 2 + 30;
-                                if (Dialogs.blj)
+                                if (Dialogs.isTouch)
                                     arrowY = viewHeight / 2 + 10;
                                 direction = 3;
                             }
@@ -665,6 +665,6 @@ public partial class GameScene : BaseScreen, IValueStore
     public static void ResetScreenRect(Graphics a)
     {
         a.b(-a.d(), -a.e());
-        a.f(0, -200, Dialogs.bmm, 200 + Dialogs.bmn);
+        a.f(0, -200, Dialogs.screenWidth, 200 + Dialogs.screenHeight);
     }
 }

@@ -6,27 +6,27 @@ public class Main
 
 	public static void Start(int width, int height)
 	{
-		Dialogs.bmm = width;
-		Dialogs.bmn = height;
-		Dialogs.bmo = width / 2;
-		Dialogs.bmp = height / 2;
-		Dialogs.ble = Clock.l();
+		Dialogs.screenWidth = width;
+		Dialogs.screenHeight = height;
+		Dialogs.halfScreenWidth = width / 2;
+		Dialogs.halfScreenHeight = height / 2;
+		Dialogs.timeNow = Clock.l();
 		GameScene.GetInstance().OnEnter();
 		GameScene.GetInstance().kq = true;
 	}
 
 	public static void Frame()
 	{
-		Dialogs.ble = Clock.l();
-		Dialogs.bmg++;
-		Dialogs.bmy.HandleInput();
-		Dialogs.bmy.Update();
+		Dialogs.timeNow = Clock.l();
+		Dialogs.gameTick++;
+		Dialogs.currentScreen.HandleInput();
+		Dialogs.currentScreen.Update();
 		Dialogs.blu = false;
 		Dialogs.blv = false;
 	}
 
 	public static void Paint(Graphics g)
 	{
-		Dialogs.bmy.Draw(g);
+		Dialogs.currentScreen.Draw(g);
 	}
 }

@@ -131,18 +131,18 @@ public class RewardScene : BaseScreen
 	{
 		RewardScene.buttonX = new int[2];
 		RewardScene.buttonX[0] = 16;
-		RewardScene.buttonY = Dialogs.bmn - 41;
-		RewardScene.buttonX[1] = Dialogs.bmm - 40;
-		GameImage beamImage = Dialogs.bl(StringDecryptor.Decrypt("䌏뢽뼿\u0003ᇾ㏿㑅", 62888));
+		RewardScene.buttonY = Dialogs.screenHeight - 41;
+		RewardScene.buttonX[1] = Dialogs.screenWidth - 40;
+		GameImage beamImage = Dialogs.LoadImage(StringDecryptor.Decrypt("䌏뢽뼿\u0003ᇾ㏿㑅", 62888));
 		RewardScene.beamSprite = new AnimatedSprite(beamImage, 30, 30);
-		GameImage headImage = Dialogs.bl(StringDecryptor.Decrypt("䍟벼ė풗\uecdc", 59738));
+		GameImage headImage = Dialogs.LoadImage(StringDecryptor.Decrypt("䍟벼ė풗\uecdc", 59738));
 		RewardScene.beamHeadSprite = new AnimatedSprite(headImage, 68, 65);
-		GameImage glowImage = Dialogs.bl(StringDecryptor.Decrypt("䍀벎ēퟕ쟮", 61013));
+		GameImage glowImage = Dialogs.LoadImage(StringDecryptor.Decrypt("䍀벎ēퟕ쟮", 61013));
 		RewardScene.glowSprite = new AnimatedSprite(glowImage, 66, 70);
-		RewardScene.openIcon = Dialogs.bl(StringDecryptor.Decrypt("䍠벼", 61988));
-		RewardScene.closeIcon = Dialogs.bl(StringDecryptor.Decrypt("䍦베", 58028));
+		RewardScene.openIcon = Dialogs.LoadImage(StringDecryptor.Decrypt("䍠벼", 61988));
+		RewardScene.closeIcon = Dialogs.LoadImage(StringDecryptor.Decrypt("䍦베", 58028));
 		this.panelWidth = 230;
-		this.panelX = Dialogs.bmo - this.panelWidth / 2;
+		this.panelX = Dialogs.halfScreenWidth - this.panelWidth / 2;
 		this.panelHeight = 40;
 		this.panelY = -this.panelHeight;
 	}
@@ -178,7 +178,7 @@ public class RewardScene : BaseScreen
 		this.hasLanded = false;
 		this.isBeamShown = false;
 		this.isSent = false;
-		this.startTime = Dialogs.ble + (long)fs.q(1000, 2000);
+		this.startTime = Dialogs.timeNow + (long)fs.q(1000, 2000);
 		this.state = 0;
 		this.selectedIndex = -1;
 		this.selectedButton = -1;
@@ -202,14 +202,14 @@ public class RewardScene : BaseScreen
 
 	private void InitPath()
 	{
-		this.radius = Dialogs.bmp / 3 + 10;
+		this.radius = Dialogs.halfScreenHeight / 3 + 10;
 		if (this.radius > 50)
 		{
 			this.radius = 50;
 		}
 		this.centerX = 360;
 		GameScene.cameraX = GameScene.axn / 2;
-		this.centerY = GameScene.cameraY + Dialogs.bmp / 3 + 30;
+		this.centerY = GameScene.cameraY + Dialogs.halfScreenHeight / 3 + 30;
 		this.pointCount = 175;
 		this.angle = 0;
 		this.angleStep = 360 / this.pointCount;
@@ -222,7 +222,7 @@ public class RewardScene : BaseScreen
 
 	private void BuildPath()
 	{
-		if (Dialogs.blg)
+		if (Dialogs.lowGraphics)
 		{
 			return;
 		}
@@ -265,7 +265,7 @@ public class RewardScene : BaseScreen
 			this.totalCost = this.pricePerPiece * this.GetPaidPieces();
 			this.UpdateTicketCount();
 			GameScene.GetInstance().Update();
-			if (this.startTime - Dialogs.ble > 0L)
+			if (this.startTime - Dialogs.timeNow > 0L)
 			{
 				for (int i = 0; i < this.pieces.Length; i++)
 				{
@@ -357,7 +357,7 @@ public class RewardScene : BaseScreen
 					this.playerFrameIndex = this.playerFrames.Length - 1;
 					this.isBeamShown = true;
 					SoundManager.b().aw();
-					if (!this.isSent && this.sendTime - Dialogs.ble < 0L)
+					if (!this.isSent && this.sendTime - Dialogs.timeNow < 0L)
 					{
 						PacketSender.a().es(2, (byte)(this.GetTicketPieces() + this.GetPaidPieces()));
 						this.isSent = true;
@@ -410,11 +410,11 @@ public class RewardScene : BaseScreen
 			if (this.state == 5)
 			{
 				this.panelSpeed++;
-				if (this.panelY < Dialogs.bmp / 3)
+				if (this.panelY < Dialogs.halfScreenHeight / 3)
 				{
-					if (this.panelY + this.panelSpeed > Dialogs.bmp / 3)
+					if (this.panelY + this.panelSpeed > Dialogs.halfScreenHeight / 3)
 					{
-						this.panelY = Dialogs.bmp / 3;
+						this.panelY = Dialogs.halfScreenHeight / 3;
 					}
 					else
 					{
@@ -469,29 +469,29 @@ public class RewardScene : BaseScreen
 		{
 			return;
 		}
-		if (Dialogs.blj && !IsChatShown() && !Dialogs.bmz.showMenu)
+		if (Dialogs.isTouch && !IsChatShown() && !Dialogs.menu.showMenu)
 		{
 			this.HandleTouch();
 		}
 		for (int i = 1; i < 8 && i <= this.pieces.Length; i++)
 		{
-			if (Dialogs.blq[i])
+			if (Dialogs.keyPressed[i])
 			{
-				Dialogs.blq[i] = false;
+				Dialogs.keyPressed[i] = false;
 				this.SelectPiece(i - 1);
 			}
 		}
-		if (Dialogs.blq[12])
+		if (Dialogs.keyPressed[12])
 		{
-			Dialogs.blq[12] = false;
+			Dialogs.keyPressed[12] = false;
 			this.PressButton(0);
 		}
-		if (Dialogs.blq[13])
+		if (Dialogs.keyPressed[13])
 		{
-			Dialogs.blq[13] = false;
+			Dialogs.keyPressed[13] = false;
 			this.PressButton(1);
 		}
-		Dialogs.ar();
+		Dialogs.ClearKeys();
 	}
 
 	private static bool IsChatShown()
@@ -505,7 +505,7 @@ public class RewardScene : BaseScreen
 		{
 			for (int i = 0; i < this.pieces.Length; i++)
 			{
-				if (Dialogs.ap(this.pieces[i].x - 20 - GameScene.cameraX, this.pieces[i].y - 10 - GameScene.cameraY, 30, 30))
+				if (Dialogs.IsTapIn(this.pieces[i].x - 20 - GameScene.cameraX, this.pieces[i].y - 10 - GameScene.cameraY, 30, 30))
 				{
 					if (Dialogs.blu && Dialogs.blv)
 					{
@@ -520,7 +520,7 @@ public class RewardScene : BaseScreen
 		}
 		for (int i = 0; i < RewardScene.buttonX.Length; i++)
 		{
-			if (Dialogs.ap(RewardScene.buttonX[i], RewardScene.buttonY, 36, 36) && Dialogs.blu && Dialogs.blv)
+			if (Dialogs.IsTapIn(RewardScene.buttonX[i], RewardScene.buttonY, 36, 36) && Dialogs.blu && Dialogs.blv)
 			{
 				this.PressButton(i);
 			}
@@ -581,10 +581,10 @@ public class RewardScene : BaseScreen
 				this.state = 2;
 				SoundManager.b().k();
 				Player.k().br(GameScene.axv[13], 0);
-				this.sendTime = Dialogs.ble + (long)fs.q(2000, 3000);
+				this.sendTime = Dialogs.timeNow + (long)fs.q(2000, 3000);
 			}
 		}
-		else if (this.panelY == Dialogs.bmp / 3)
+		else if (this.panelY == Dialogs.halfScreenHeight / 3)
 		{
 			PacketSender.a().es((int)this.currencyType, 0);
 		}
@@ -616,7 +616,7 @@ public class RewardScene : BaseScreen
 				if (RewardScene.beamSprite != null)
 				{
 					int beamX = Player.k().asy - RewardScene.beamSprite.frameWidth - 28;
-					for (int i = 0; i < Dialogs.bmm / RewardScene.beamSprite.frameWidth + 1; i++)
+					for (int i = 0; i < Dialogs.screenWidth / RewardScene.beamSprite.frameWidth + 1; i++)
 					{
 						RewardScene.beamSprite.a(this.beamFrame, beamX - i * (RewardScene.beamSprite.frameWidth - 1), Player.k().asz - RewardScene.beamSprite.frameHeight / 2 - 12 + 2, 0, 0, g);
 					}
@@ -629,7 +629,7 @@ public class RewardScene : BaseScreen
 			}
 			GameScene.ResetScreenRect(g);
 			int barWidth = 240;
-			int barX = Dialogs.bmm - barWidth;
+			int barX = Dialogs.screenWidth - barWidth;
 			int barY = 15;
 			g.q(13524492);
 			g.p(barX, barY - 15, barWidth, 15);
@@ -644,7 +644,7 @@ public class RewardScene : BaseScreen
 			if (this.state < 4)
 			{
 				int costWidth = barWidth / 2 + 20;
-				int costX = Dialogs.bmm - costWidth;
+				int costX = Dialogs.screenWidth - costWidth;
 				g.q(11837316);
 				g.p(costX, barY, costWidth, 15);
 				if (this.currencyType == 0)
@@ -682,7 +682,7 @@ public class RewardScene : BaseScreen
 			if (this.state > 3)
 			{
 				Dialogs.bnk.ak(this.panelX, this.panelY, this.panelWidth, this.panelHeight, g);
-				int rewardX = Dialogs.bmo - this.rewardIds.Length * 30 / 2;
+				int rewardX = Dialogs.halfScreenWidth - this.rewardIds.Length * 30 / 2;
 				for (int i = 0; i < this.rewardIds.Length; i++)
 				{
 					dt.i(g, (int)this.rewardIds[i], rewardX + 5 + i * 30, this.panelY + 10, 0, 0);

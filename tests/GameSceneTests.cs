@@ -47,12 +47,12 @@ public class GameSceneTests : SceneTest
 	public void TaskNpcOffScreenGetsAnEdgeArrow()
 	{
 		AddNpc(7, 1100);
-		Dialogs.bmg = 5;
+		Dialogs.gameTick = 5;
 		Assert.DoesNotContain("image arrow", Paint());
 
 		Player.k().taskMaint = new dz { taskId = 2, index = 3, npcTemplateId = 7 };
 		Assert.Contains("image arrow frame 0 transform 0 630,190", Paint());
-		Dialogs.bmg = 4;
+		Dialogs.gameTick = 4;
 		Assert.DoesNotContain("image arrow", Paint());
 	}
 

@@ -45,7 +45,7 @@ public class RewardSceneTests : SceneTest
 
 		Tap(610, 330);
 		Tap(610, 330);
-		Assert.Same(GameScene.GetInstance(), Dialogs.bmy);
+		Assert.Same(GameScene.GetInstance(), Dialogs.currentScreen);
 		Assert.False(GameScene.isHudHidden);
 		Assert.DoesNotContain("image dragon", Paint());
 	}

@@ -33,7 +33,7 @@ public abstract class SceneTest : IDisposable
 		me.npcFocus = null;
 		me.charFocus = null;
 		me.arrItemBag = new ItemSlot[20];
-		Dialogs.blj = true;
+		Dialogs.isTouch = true;
 		Main.Start(640, 360);
 		Console.SetOut(this.output);
 	}
@@ -62,7 +62,7 @@ public abstract class SceneTest : IDisposable
 
 	protected static void Key(int key)
 	{
-		Dialogs.blq[key] = true;
+		Dialogs.keyPressed[key] = true;
 		Main.Frame();
 	}
 
