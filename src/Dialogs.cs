@@ -47,8 +47,8 @@ public class Dialogs
 
 	public static void aa(Graphics g)
 	{
-		g.q(0);
-		g.p(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
+		g.SetColor(0);
+		g.FillRect(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
 	}
 
 	public static GameImage LoadImage(string path)

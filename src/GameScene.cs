@@ -12,8 +12,8 @@ public partial class GameScene : BaseScreen, IValueStore
             freezeTimer++;
             if ((freezeTimer < 30 && freezeTimer >= 0 && Dialogs.gameTick % 4 == 0) || ((freezeTimer >= 30 && freezeTimer <= 50) && Dialogs.gameTick % 3 == 0) || freezeTimer > 50)
             {
-                a.q(16777215);
-                a.p(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
+                a.SetColor(16777215);
+                a.FillRect(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
                 if (freezeTimer > 50)
                 {
                     if (isUseFreez)
@@ -26,8 +26,8 @@ public partial class GameScene : BaseScreen, IValueStore
                             HideDragon();
                     }
                     de(a);
-                    a.b(-cameraX, -cameraY);
-                    a.b(0, Dialogs.dj);
+                    a.Translate(-cameraX, -cameraY);
+                    a.Translate(0, Dialogs.dj);
                     Player.k().ez(a);
                     Clock.z(a);
                     ResetScreenRect(a);
@@ -46,17 +46,17 @@ public partial class GameScene : BaseScreen, IValueStore
         Dialogs.q(StringDecryptor.Decrypt("", 58034), 1);
         if (shakeFrames > 0)
         {
-            a.b(-cameraX + shakeOffsetX[shakeFrames % shakeOffsetX.Length], -cameraY + shakeOffsetY[shakeFrames % shakeOffsetY.Length]);
+            a.Translate(-cameraX + shakeOffsetX[shakeFrames % shakeOffsetX.Length], -cameraY + shakeOffsetY[shakeFrames % shakeOffsetY.Length]);
             shakeFrames--;
         }
         else
         {
-            a.b(-cameraX, -cameraY);
+            a.Translate(-cameraX, -cameraY);
         }
         if (isSuperPower)
         {
             int shakeX = Dialogs.gameTick % 3 != 0 ? -3 : 3;
-            a.b(shakeX, 0);
+            a.Translate(shakeX, 0);
         }
         au.t(a);
         ax.e(a);
@@ -74,9 +74,9 @@ public partial class GameScene : BaseScreen, IValueStore
         if (Player.k().cmdMenu != null && Dialogs.isTouch)
         {
             if (BaseScreen.sz == 20)
-                a.af(hk, Player.k().cmdMenu.x + cameraX, Player.k().cmdMenu.y + cameraY, Graphics.adz | Graphics.aea);
+                a.DrawImage(hk, Player.k().cmdMenu.x + cameraX, Player.k().cmdMenu.y + cameraY, Graphics.adz | Graphics.aea);
             else
-                a.af(hj, Player.k().cmdMenu.x + cameraX, Player.k().cmdMenu.y + cameraY, Graphics.adz | Graphics.aea);
+                a.DrawImage(hj, Player.k().cmdMenu.x + cameraX, Player.k().cmdMenu.y + cameraY, Graphics.adz | Graphics.aea);
         }
         Dialogs.q(StringDecryptor.Decrypt("", 61021), 1);
         Dialogs.q(StringDecryptor.Decrypt("", 61330), 1);
@@ -93,7 +93,7 @@ public partial class GameScene : BaseScreen, IValueStore
         }
         for (int i = 0; i < npcs.Count(); i++)
             ((Npc)npcs.ElementAt(i)).ez(a);
-        a.b(0, Dialogs.dj);
+        a.Translate(0, Dialogs.dj);
         Dialogs.q(StringDecryptor.Decrypt("", 62805), 1);
         Dialogs.q(StringDecryptor.Decrypt("", 63373), 1);
         for (int i = 0; i < characters.Count(); i++)
@@ -154,7 +154,7 @@ public partial class GameScene : BaseScreen, IValueStore
         }
         for (int i = 0; i < effects.Count(); i++)
             ((Actor)effects.ElementAt(i)).c(a);
-        a.b(0, -Dialogs.dj);
+        a.Translate(0, -Dialogs.dj);
         Dialogs.q(StringDecryptor.Decrypt("", 57673), 1);
         dn(a);
         Dialogs.q(StringDecryptor.Decrypt("", 61182), 1);
@@ -198,11 +198,11 @@ public partial class GameScene : BaseScreen, IValueStore
         {
             if (percentMabu != 100)
             {
-                int barWidth = percentMabu * Graphics.ap(im) / 100;
-                a.af(im, GameState.bks / 2 - Graphics.ap(im) / 2, 220, 0);
-                a.f(GameState.bks / 2 - Graphics.ap(im) / 2, 220, barWidth, 10);
-                a.af(ij, GameState.bks / 2 - Graphics.ap(im) / 2, 220, 0);
-                a.f(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
+                int barWidth = percentMabu * Graphics.GetImageWidth(im) / 100;
+                a.DrawImage(im, GameState.bks / 2 - Graphics.GetImageWidth(im) / 2, 220, 0);
+                a.SetClip(GameState.bks / 2 - Graphics.GetImageWidth(im) / 2, 220, barWidth, 10);
+                a.DrawImage(ij, GameState.bks / 2 - Graphics.GetImageWidth(im) / 2, 220, 0);
+                a.SetClip(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
             }
             if (mabuEff)
             {
@@ -234,18 +234,18 @@ public partial class GameScene : BaseScreen, IValueStore
             drawClouds = false;
         if (drawClouds && !isRongThanXuatHien)
         {
-            int cloudCount = GameState.bks / (Graphics.ap(GameState.cn) + 50);
+            int cloudCount = GameState.bks / (Graphics.GetImageWidth(GameState.cn) + 50);
             if (cloudCount <= 0)
                 cloudCount = 1;
             if (GameState.bku != 28)
             {
                 for (int i = 0; i < cloudCount; i++)
                 {
-                    int cloudX = 100 + i * (Graphics.ap(GameState.cn) + 50) - cameraX / 2;
+                    int cloudX = 100 + i * (Graphics.GetImageWidth(GameState.cn) + 50) - cameraX / 2;
                     int cloudY = -20;
-                    int cloudWidth = Graphics.ap(GameState.cn);
-                    if (cloudX + cloudWidth >= cameraX && cloudX <= cameraX + Dialogs.screenWidth && (cloudY + Graphics.aq(GameState.cn) >= cameraY && cloudY <= cameraY + Dialogs.screenHeight))
-                        a.af(GameState.cn, 100 + i * (Graphics.ap(GameState.cn) + 50) - cameraX / 2, cloudY, 0);
+                    int cloudWidth = Graphics.GetImageWidth(GameState.cn);
+                    if (cloudX + cloudWidth >= cameraX && cloudX <= cameraX + Dialogs.screenWidth && (cloudY + Graphics.GetImageHeight(GameState.cn) >= cameraY && cloudY <= cameraY + Dialogs.screenHeight))
+                        a.DrawImage(GameState.cn, 100 + i * (Graphics.GetImageWidth(GameState.cn) + 50) - cameraX / 2, cloudY, 0);
                 }
             }
         }
@@ -262,19 +262,19 @@ public partial class GameScene : BaseScreen, IValueStore
         {
             Dialogs.q(StringDecryptor.Decrypt("", 59443), 1);
             Dialogs.q(StringDecryptor.Decrypt("", 61733), 1);
-            a.b(-a.d(), -a.e());
+            a.Translate(-a.GetTranslateX(), -a.GetTranslateY());
             if (GameState.ba == 128 || GameState.ba == 127)
             {
                 if (freezeBarValue != 0)
                 {
                     int barX = 30;
                     int barY = 200;
-                    a.q(0);
-                    a.p(barX - 27, barY - 112, 54, 8);
-                    a.q(16711680);
-                    a.f(barX - 25, barY - 110, freezeBarValue, 4);
-                    a.p(barX - 25, barY - 110, 50, 4);
-                    a.f(0, 0, 3000, 3000);
+                    a.SetColor(0);
+                    a.FillRect(barX - 27, barY - 112, 54, 8);
+                    a.SetColor(16711680);
+                    a.SetClip(barX - 25, barY - 110, freezeBarValue, 4);
+                    a.FillRect(barX - 25, barY - 110, 50, 4);
+                    a.SetClip(0, 0, 3000, 3000);
                     Messenger.adt.l(a, StringDecryptor.Decrypt("", 62110), barX, barY - 112 + 10, 2, Messenger.aa);
                 }
             }
@@ -283,8 +283,8 @@ public partial class GameScene : BaseScreen, IValueStore
                 Player.k().tFusion++;
                 if (Dialogs.gameTick % 3 == 0)
                 {
-                    a.q(16777215);
-                    a.p(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
+                    a.SetColor(16777215);
+                    a.FillRect(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
                 }
                 if (Player.k().tFusion >= 100)
                     Player.k().eh();
@@ -304,8 +304,8 @@ public partial class GameScene : BaseScreen, IValueStore
                     character.tFusion++;
                     if (Dialogs.gameTick % 3 == 0)
                     {
-                        a.q(16777215);
-                        a.p(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
+                        a.SetColor(16777215);
+                        a.FillRect(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
                     }
                     if (character.tFusion >= 100)
                         character.eh();
@@ -326,7 +326,7 @@ public partial class GameScene : BaseScreen, IValueStore
             {
                 base.Draw(a);
                 if (BaseScreen.ta == 1 && cmdMenu != null)
-                    a.af(Actor.akf, cmdMenu.x + 7, cmdMenu.y + 15, 3);
+                    a.DrawImage(Actor.akf, cmdMenu.x + 7, cmdMenu.y + 15, 3);
             }
             ResetScreenRect(a);
             int listTop = 100 + (Player.ato.Count() == 0 ? 0 : statusIcons.Count() * 12);
@@ -363,7 +363,7 @@ public partial class GameScene : BaseScreen, IValueStore
             }
             ChatPanel.d().k(a);
             if (jm && !Dialogs.panel.isShow && Dialogs.gameTick % 4 == 0)
-                a.af(Actor.akf, cmdMenu.x + 15, cmdMenu.y + 30, Graphics.aee | Graphics.adz);
+                a.DrawImage(Actor.akf, cmdMenu.x + 15, cmdMenu.y + 30, Graphics.aee | Graphics.adz);
             if (isSuperPower)
             {
                 dxPower += 5;
@@ -386,11 +386,11 @@ public partial class GameScene : BaseScreen, IValueStore
                         tPower = -1;
                     else if (tPower > 0)
                     {
-                        a.q(16777215);
+                        a.SetColor(16777215);
                         if (!Dialogs.lowGraphics)
                             a.az(0, 0, Dialogs.screenWidth, Dialogs.screenHeight, 0, 0);
                         else
-                            a.p(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
+                            a.FillRect(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
                     }
                     else
                         tPower = -1;
@@ -486,27 +486,27 @@ public partial class GameScene : BaseScreen, IValueStore
                     int arrowY = exit.minY + (exit.maxY - exit.minY) / 2 + runArrow;
                     if (Dialogs.isTouch)
                         arrowY = exit.maxY + (exit.maxY - exit.minY) + runArrow + offset;
-                    a.x(arrowSprite, 0, 0, 13, 16, 6, arrowX, arrowY, global::fw.g);
+                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 6, arrowX, arrowY, global::fw.g);
                 }
                 else if (exit.minY >= GameState.bkt / 2)
-                    a.x(arrowSprite, 0, 0, 13, 16, 4, exit.minX + (exit.maxX - exit.minX) / 2, exit.minY - 12 - runArrow, global::fw.g);
+                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 4, exit.minX + (exit.maxX - exit.minX) / 2, exit.minY - 12 - runArrow, global::fw.g);
             }
             else if (exit.minX >= 0 && exit.minX < 24)
             {
                 if (!Dialogs.isTouch)
-                    a.x(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 12, global::fw.g);
+                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 12, global::fw.g);
                 else
-                    a.x(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 32, global::fw.g);
+                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 32, global::fw.g);
             }
             else if (exit.minX <= GameState.bkq * 24 && exit.minX >= GameState.bkq * 24 - 48)
             {
                 if (!Dialogs.isTouch)
-                    a.x(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 12, global::fw.g);
+                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 12, global::fw.g);
                 else
-                    a.x(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 32, global::fw.g);
+                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 32, global::fw.g);
             }
             else
-                a.x(arrowSprite, 0, 0, 13, 16, 4, exit.minX + (exit.maxX - exit.minX) / 2, exit.maxY - 48 - runArrow, global::fw.g);
+                a.DrawRegion(arrowSprite, 0, 0, 13, 16, 4, exit.minX + (exit.maxX - exit.minX) / 2, exit.maxY - 48 - runArrow, global::fw.g);
         }
     }
     public static Npc FindNpcById(short templateId)
@@ -652,7 +652,7 @@ public partial class GameScene : BaseScreen, IValueStore
                             }
                         }
                         ResetScreenRect(a);
-                        a.x(arrowSprite, 0, 0, 13, 16, direction, arrowX, arrowY, global::fw.g);
+                        a.DrawRegion(arrowSprite, 0, 0, 13, 16, direction, arrowX, arrowY, global::fw.g);
                     }
                 }
             }
@@ -664,7 +664,7 @@ public partial class GameScene : BaseScreen, IValueStore
     }
     public static void ResetScreenRect(Graphics a)
     {
-        a.b(-a.d(), -a.e());
-        a.f(0, -200, Dialogs.screenWidth, 200 + Dialogs.screenHeight);
+        a.Translate(-a.GetTranslateX(), -a.GetTranslateY());
+        a.SetClip(0, -200, Dialogs.screenWidth, 200 + Dialogs.screenHeight);
     }
 }

@@ -595,13 +595,13 @@ public class RewardScene : BaseScreen
 		try
 		{
 			GameScene.GetInstance().Draw(g);
-			g.b(-GameScene.cameraX, -GameScene.cameraY);
-			g.b(0, Dialogs.dj);
+			g.Translate(-GameScene.cameraX, -GameScene.cameraY);
+			g.Translate(0, Dialogs.dj);
 			for (int i = 0; i < this.pieces.Length; i++)
 			{
 				if (this.pieces[i].isPaint && this.pieces[i].y > this.pieces[i].yTo - 20)
 				{
-					g.af(GameState.bp, this.pieces[i].x, this.pieces[i].yTo + 7, Graphics.aea | Graphics.adz);
+					g.DrawImage(GameState.bp, this.pieces[i].x, this.pieces[i].yTo + 7, Graphics.aea | Graphics.adz);
 				}
 			}
 			for (int i = 0; i < this.pieces.Length; i++)
@@ -618,52 +618,52 @@ public class RewardScene : BaseScreen
 					int beamX = Player.k().asy - RewardScene.beamSprite.frameWidth - 28;
 					for (int i = 0; i < Dialogs.screenWidth / RewardScene.beamSprite.frameWidth + 1; i++)
 					{
-						RewardScene.beamSprite.a(this.beamFrame, beamX - i * (RewardScene.beamSprite.frameWidth - 1), Player.k().asz - RewardScene.beamSprite.frameHeight / 2 - 12 + 2, 0, 0, g);
+						RewardScene.beamSprite.DrawFrame(this.beamFrame, beamX - i * (RewardScene.beamSprite.frameWidth - 1), Player.k().asz - RewardScene.beamSprite.frameHeight / 2 - 12 + 2, 0, 0, g);
 					}
 				}
 				if (RewardScene.beamHeadSprite != null)
 				{
 					int headX = Player.k().asy - RewardScene.beamHeadSprite.frameWidth - 10;
-					RewardScene.beamHeadSprite.a(this.beamFrame, headX - 5, Player.k().asz - RewardScene.beamHeadSprite.frameHeight / 2 - 12, 0, 0, g);
+					RewardScene.beamHeadSprite.DrawFrame(this.beamFrame, headX - 5, Player.k().asz - RewardScene.beamHeadSprite.frameHeight / 2 - 12, 0, 0, g);
 				}
 			}
 			GameScene.ResetScreenRect(g);
 			int barWidth = 240;
 			int barX = Dialogs.screenWidth - barWidth;
 			int barY = 15;
-			g.q(13524492);
-			g.p(barX, barY - 15, barWidth, 15);
-			g.af(fo.bdk, barX + 11, barY - 7, 3);
-			g.af(fo.bdm, barX + 90, barY - 8, 3);
+			g.SetColor(13524492);
+			g.FillRect(barX, barY - 15, barWidth, 15);
+			g.DrawImage(fo.bdk, barX + 11, barY - 7, 3);
+			g.DrawImage(fo.bdm, barX + 90, barY - 8, 3);
 			Messenger.adw.l(g, Player.k().xu + string.Empty, barX + 24, barY - 13, Messenger.acv, Messenger.ak);
 			Messenger.adw.l(g, Player.k().luong + string.Empty, barX + 100, barY - 13, Messenger.acv, Messenger.ak);
-			g.af(fo.bdn, barX + 150, barY - 7, 3);
+			g.DrawImage(fo.bdn, barX + 150, barY - 7, 3);
 			Messenger.adw.l(g, Player.k().luongKhoa + string.Empty, barX + 160, barY - 13, Messenger.acv, Messenger.ak);
-			g.af(fo.bdl, barX + 200, barY - 7, 3);
+			g.DrawImage(fo.bdl, barX + 200, barY - 7, 3);
 			Messenger.adw.l(g, this.ticketCount + string.Empty, barX + 210, barY - 13, Messenger.acv, Messenger.ak);
 			if (this.state < 4)
 			{
 				int costWidth = barWidth / 2 + 20;
 				int costX = Dialogs.screenWidth - costWidth;
-				g.q(11837316);
-				g.p(costX, barY, costWidth, 15);
+				g.SetColor(11837316);
+				g.FillRect(costX, barY, costWidth, 15);
 				if (this.currencyType == 0)
 				{
-					g.af(fo.bdk, costX + 21, barY + 8, 3);
+					g.DrawImage(fo.bdk, costX + 21, barY + 8, 3);
 				}
 				else
 				{
-					g.af(fo.bdn, costX + 21, barY + 7, 3);
-					g.af(fo.bdm, costX + 18, barY + 7, 3);
+					g.DrawImage(fo.bdn, costX + 21, barY + 7, 3);
+					g.DrawImage(fo.bdm, costX + 18, barY + 7, 3);
 				}
 				Messenger.al.l(g, StringDecryptor.Decrypt("壘䒅", 63244) + this.totalCost, costX + 30, barY + 2, Messenger.acv, Messenger.ak);
-				g.af(fo.bdl, costX + 80, barY + 7, 3);
+				g.DrawImage(fo.bdl, costX + 80, barY + 7, 3);
 				Messenger.al.l(g, StringDecryptor.Decrypt("壘䒅", 63244) + (int)this.GetTicketPieces(), costX + 90, barY + 2, Messenger.acv, Messenger.ak);
 			}
-			g.af(GameScene.ho, RewardScene.buttonX[0], RewardScene.buttonY, 0);
+			g.DrawImage(GameScene.ho, RewardScene.buttonX[0], RewardScene.buttonY, 0);
 			if (this.selectedButton == 0)
 			{
-				g.af(GameScene.hp, RewardScene.buttonX[0], RewardScene.buttonY, 0);
+				g.DrawImage(GameScene.hp, RewardScene.buttonX[0], RewardScene.buttonY, 0);
 			}
 			if (this.state < 3)
 			{
@@ -671,14 +671,14 @@ public class RewardScene : BaseScreen
 			}
 			else
 			{
-				g.af(RewardScene.openIcon, RewardScene.buttonX[0] + 14 - 10, RewardScene.buttonY + 14 - 10, 0);
+				g.DrawImage(RewardScene.openIcon, RewardScene.buttonX[0] + 14 - 10, RewardScene.buttonY + 14 - 10, 0);
 			}
-			g.af(GameScene.ho, RewardScene.buttonX[1], RewardScene.buttonY, 0);
+			g.DrawImage(GameScene.ho, RewardScene.buttonX[1], RewardScene.buttonY, 0);
 			if (this.selectedButton == 1)
 			{
-				g.af(GameScene.hp, RewardScene.buttonX[1], RewardScene.buttonY, 0);
+				g.DrawImage(GameScene.hp, RewardScene.buttonX[1], RewardScene.buttonY, 0);
 			}
-			g.af(RewardScene.closeIcon, RewardScene.buttonX[1] + 14 - 10, RewardScene.buttonY + 14 - 10, 0);
+			g.DrawImage(RewardScene.closeIcon, RewardScene.buttonX[1] + 14 - 10, RewardScene.buttonY + 14 - 10, 0);
 			if (this.state > 3)
 			{
 				Dialogs.bnk.ak(this.panelX, this.panelY, this.panelWidth, this.panelHeight, g);

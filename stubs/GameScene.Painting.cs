@@ -21,7 +21,7 @@ public partial class GameScene
     private void ck(Graphics a)
     {
         if (isRongThanXuatHien)
-            a.af(Dialogs.LoadImage("dragon"), dragonX - cameraX, dragonY - cameraY, Graphics.aee | Graphics.adz);
+            a.DrawImage(Dialogs.LoadImage("dragon"), dragonX - cameraX, dragonY - cameraY, Graphics.aee | Graphics.adz);
     }
 
     private void bh(int x, int y)

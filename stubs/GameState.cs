@@ -41,7 +41,7 @@ public class bs
 
 	public void g(Graphics g)
 	{
-		g.af(new GameImage("background " + this.idImage), 0, 0, 0);
+		g.DrawImage(new GameImage("background " + this.idImage), 0, 0, 0);
 	}
 }
 
@@ -141,8 +141,8 @@ public class df
 
 	public static void g(Graphics g, int x, int y, int w, int h, int color, bool border)
 	{
-		g.q(color);
-		g.p(x, y, w, h);
+		g.SetColor(color);
+		g.FillRect(x, y, w, h);
 	}
 }
 
@@ -185,8 +185,8 @@ public class PanelPainter
 
 	public void ak(int x, int y, int w, int h, Graphics g)
 	{
-		g.q(16777215);
-		g.p(x, y, w, h);
+		g.SetColor(16777215);
+		g.FillRect(x, y, w, h);
 	}
 }
 

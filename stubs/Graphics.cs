@@ -20,57 +20,57 @@ public class Graphics
 
 	private int color;
 
-	public static int ap(GameImage image)
+	public static int GetImageWidth(GameImage image)
 	{
 		return 0;
 	}
 
-	public static int aq(GameImage image)
+	public static int GetImageHeight(GameImage image)
 	{
 		return 0;
 	}
 
-	public void q(int rgb)
+	public void SetColor(int rgb)
 	{
 		this.color = rgb;
 	}
 
-	public void p(int x, int y, int w, int h)
+	public void FillRect(int x, int y, int w, int h)
 	{
 		this.Calls.Add("fill " + (x + this.translateX) + "," + (y + this.translateY) + " " + w + "x" + h + " #" + this.color.ToString("x6"));
 	}
 
 	public void az(int x, int y, int w, int h, int alpha, int mode)
 	{
-		this.p(x, y, w, h);
+		this.FillRect(x, y, w, h);
 	}
 
-	public void b(int x, int y)
+	public void Translate(int x, int y)
 	{
 		this.translateX += x;
 		this.translateY += y;
 	}
 
-	public void f(int x, int y, int w, int h)
+	public void SetClip(int x, int y, int w, int h)
 	{
 	}
 
-	public int d()
+	public int GetTranslateX()
 	{
 		return this.translateX;
 	}
 
-	public int e()
+	public int GetTranslateY()
 	{
 		return this.translateY;
 	}
 
-	public void af(GameImage image, int x, int y, int anchor)
+	public void DrawImage(GameImage image, int x, int y, int anchor)
 	{
 		this.Calls.Add("image " + image.name + " " + (x + this.translateX) + "," + (y + this.translateY));
 	}
 
-	public void x(GameImage image, int srcX, int srcY, int w, int h, int transform, int x, int y, int anchor)
+	public void DrawRegion(GameImage image, int srcX, int srcY, int w, int h, int transform, int x, int y, int anchor)
 	{
 		this.Calls.Add("image " + image.name + " frame " + srcY / h + " transform " + transform + " " + (x + this.translateX) + "," + (y + this.translateY));
 	}
@@ -106,8 +106,8 @@ public class AnimatedSprite
 		this.frameHeight = frameHeight;
 	}
 
-	public void a(int frame, int x, int y, int transform, int anchor, Graphics g)
+	public void DrawFrame(int frame, int x, int y, int transform, int anchor, Graphics g)
 	{
-		g.x(this.image, 0, frame * this.frameHeight, this.frameWidth, this.frameHeight, transform, x, y, anchor);
+		g.DrawRegion(this.image, 0, frame * this.frameHeight, this.frameWidth, this.frameHeight, transform, x, y, anchor);
 	}
 }

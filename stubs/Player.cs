@@ -84,7 +84,7 @@ public class Player : IMetricSource
 
 	public virtual void ez(Graphics g)
 	{
-		g.af(new GameImage("char " + this.charID + " " + this.cName), this.asy, this.asz, Graphics.aee | Graphics.adz);
+		g.DrawImage(new GameImage("char " + this.charID + " " + this.cName), this.asy, this.asz, Graphics.aee | Graphics.adz);
 	}
 
 	public void cl(Graphics g)
@@ -152,7 +152,7 @@ public class Npc : Player
 
 	public override void ez(Graphics g)
 	{
-		g.af(new GameImage("npc " + this.template.npcTemplateId), this.asy, this.asz, Graphics.aee | Graphics.adz);
+		g.DrawImage(new GameImage("npc " + this.template.npcTemplateId), this.asy, this.asz, Graphics.aee | Graphics.adz);
 	}
 
 	public void d(Graphics g)
@@ -180,7 +180,7 @@ public class Mob : IMetricSource
 
 	public void ez(Graphics g)
 	{
-		g.af(new GameImage("mob " + this.mobId), this.x, this.y, Graphics.aee | Graphics.adz);
+		g.DrawImage(new GameImage("mob " + this.mobId), this.x, this.y, Graphics.aee | Graphics.adz);
 	}
 }
 

@@ -51,7 +51,7 @@ public class dt
 {
 	public static void i(Graphics g, int id, int x, int y, int transform, int anchor)
 	{
-		g.af(new GameImage("small " + id), x, y, anchor);
+		g.DrawImage(new GameImage("small " + id), x, y, anchor);
 	}
 }
 
