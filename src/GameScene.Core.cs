@@ -80,7 +80,7 @@ public partial class GameScene
     public override void Update()
     {
         ShowClickEffect();
-        Player me = Player.k();
+        Player me = Player.GetMyCharacter();
         ShowFocusEffect(me.mobFocus ?? me.npcFocus ?? me.charFocus ?? me.itemFocus);
         TimedItem.RefreshTimers();
     }
@@ -95,7 +95,7 @@ public partial class GameScene
         IMetricSource target = FindObjectAt(clickX, clickY);
         if (target != null)
         {
-            Player me = Player.k();
+            Player me = Player.GetMyCharacter();
             me.mobFocus = target as Mob;
             me.npcFocus = target as Npc;
             me.charFocus = target is Npc ? null : target as Player;
@@ -147,7 +147,7 @@ public partial class GameScene
 
     public static sbyte GetTaskNpcTemplateId()
     {
-        dz task = Player.k().taskMaint;
+        dz task = Player.GetMyCharacter().taskMaint;
         if (task == null)
             return -1;
         return task.npcTemplateId;

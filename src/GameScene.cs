@@ -28,7 +28,7 @@ public partial class GameScene : BaseScreen, IValueStore
                     de(a);
                     a.Translate(-cameraX, -cameraY);
                     a.Translate(0, Dialogs.dj);
-                    Player.k().ez(a);
+                    Player.GetMyCharacter().Paint(a);
                     Clock.z(a);
                     ResetScreenRect(a);
                     DrawHud(a);
@@ -66,17 +66,17 @@ public partial class GameScene : BaseScreen, IValueStore
         {
             Player character = (Player)characters.ElementAt(i);
             if (character.isMabuHold && GameState.ba == 128)
-                character.cr(a, character.asy, character.asz, 0);
+                character.cr(a, character.x, character.y, 0);
         }
-        if (Player.k().isMabuHold && GameState.ba == 128)
-            Player.k().cr(a, Player.k().asy, Player.k().asz, 0);
+        if (Player.GetMyCharacter().isMabuHold && GameState.ba == 128)
+            Player.GetMyCharacter().cr(a, Player.GetMyCharacter().x, Player.GetMyCharacter().y, 0);
         DrawBackgrounds(a, 2);
-        if (Player.k().cmdMenu != null && Dialogs.isTouch)
+        if (Player.GetMyCharacter().cmdMenu != null && Dialogs.isTouch)
         {
             if (BaseScreen.sz == 20)
-                a.DrawImage(hk, Player.k().cmdMenu.x + cameraX, Player.k().cmdMenu.y + cameraY, Graphics.adz | Graphics.aea);
+                a.DrawImage(hk, Player.GetMyCharacter().cmdMenu.x + cameraX, Player.GetMyCharacter().cmdMenu.y + cameraY, Graphics.adz | Graphics.aea);
             else
-                a.DrawImage(hj, Player.k().cmdMenu.x + cameraX, Player.k().cmdMenu.y + cameraY, Graphics.adz | Graphics.aea);
+                a.DrawImage(hj, Player.GetMyCharacter().cmdMenu.x + cameraX, Player.GetMyCharacter().cmdMenu.y + cameraY, Graphics.adz | Graphics.aea);
         }
         Dialogs.q(StringDecryptor.Decrypt("", 61021), 1);
         Dialogs.q(StringDecryptor.Decrypt("", 61330), 1);
@@ -92,7 +92,7 @@ public partial class GameScene : BaseScreen, IValueStore
                 npc.cl(a);
         }
         for (int i = 0; i < npcs.Count(); i++)
-            ((Npc)npcs.ElementAt(i)).ez(a);
+            ((Npc)npcs.ElementAt(i)).Paint(a);
         a.Translate(0, Dialogs.dj);
         Dialogs.q(StringDecryptor.Decrypt("", 62805), 1);
         Dialogs.q(StringDecryptor.Decrypt("", 63373), 1);
@@ -110,10 +110,10 @@ public partial class GameScene : BaseScreen, IValueStore
             if (character != null && (!Dialogs.panel.isShow || !Dialogs.panel.gw()) && character.isShadown)
                 character.cl(a);
         }
-        Player.k().cl(a);
+        Player.GetMyCharacter().cl(a);
         ax.f(a);
         for (int i = 0; i < mobs.Count(); i++)
-            ((Mob)mobs.ElementAt(i)).ez(a);
+            ((Mob)mobs.ElementAt(i)).Paint(a);
         for (int i = 0; i < ec.aom.Count(); i++)
             ((ec)ec.aom.ElementAt(i)).c(a);
         for (int i = 0; i < characters.Count(); i++)
@@ -127,13 +127,13 @@ public partial class GameScene : BaseScreen, IValueStore
             {
             }
             if (character != null && (!Dialogs.panel.isShow || !Dialogs.panel.gw()))
-                character.ez(a);
+                character.Paint(a);
         }
-        Player.k().ez(a);
-        if (Player.k().skillPaint != null && Player.k().bx() != null && Player.k().indexSkill < Player.k().bx().Length)
+        Player.GetMyCharacter().Paint(a);
+        if (Player.GetMyCharacter().skillPaint != null && Player.GetMyCharacter().bx() != null && Player.GetMyCharacter().indexSkill < Player.GetMyCharacter().bx().Length)
         {
-            Player.k().ct(a);
-            Player.k().bf(a);
+            Player.GetMyCharacter().ct(a);
+            Player.GetMyCharacter().bf(a);
         }
         for (int i = 0; i < characters.Count(); i++)
         {
@@ -169,7 +169,7 @@ public partial class GameScene : BaseScreen, IValueStore
         {
             Npc npc = (Npc)npcs.ElementAt(i);
             if (npc.chatInfo != null && npc != null)
-                npc.chatInfo.b(a, npc.asy, npc.asz - npc.atb - Dialogs.dj, npc.cdir);
+                npc.chatInfo.b(a, npc.x, npc.y - npc.atb - Dialogs.dj, npc.cdir);
         }
         for (int i = 0; i < characters.Count(); i++)
         {
@@ -182,10 +182,10 @@ public partial class GameScene : BaseScreen, IValueStore
             {
             }
             if (character != null && character.chatInfo != null)
-                character.chatInfo.b(a, character.asy, character.asz - character.atb, character.cdir);
+                character.chatInfo.b(a, character.x, character.y - character.atb, character.cdir);
         }
-        if (Player.k().chatInfo != null)
-            Player.k().chatInfo.b(a, Player.k().asy, Player.k().asz - Player.k().atb, Player.k().cdir);
+        if (Player.GetMyCharacter().chatInfo != null)
+            Player.GetMyCharacter().chatInfo.b(a, Player.GetMyCharacter().x, Player.GetMyCharacter().y - Player.GetMyCharacter().atb, Player.GetMyCharacter().cdir);
         au.u(a);
         for (int i = 0; i < GameState.bm.Count(); i++)
         {
@@ -278,16 +278,16 @@ public partial class GameScene : BaseScreen, IValueStore
                     Messenger.adt.l(a, StringDecryptor.Decrypt("", 62110), barX, barY - 112 + 10, 2, Messenger.aa);
                 }
             }
-            if (Player.k().isFusion)
+            if (Player.GetMyCharacter().isFusion)
             {
-                Player.k().tFusion++;
+                Player.GetMyCharacter().tFusion++;
                 if (Dialogs.gameTick % 3 == 0)
                 {
                     a.SetColor(16777215);
                     a.FillRect(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
                 }
-                if (Player.k().tFusion >= 100)
-                    Player.k().eh();
+                if (Player.GetMyCharacter().tFusion >= 100)
+                    Player.GetMyCharacter().eh();
             }
             for (int i = 0; i < characters.Count(); i++)
             {
@@ -330,7 +330,7 @@ public partial class GameScene : BaseScreen, IValueStore
             }
             ResetScreenRect(a);
             int listTop = 100 + (Player.ato.Count() == 0 ? 0 : statusIcons.Count() * 12);
-            if (Player.k().clan != null)
+            if (Player.GetMyCharacter().clan != null)
             {
                 int leftCount = 0;
                 int rightCount = 0;
@@ -338,9 +338,9 @@ public partial class GameScene : BaseScreen, IValueStore
                 for (int i = 0; i < characters.Count(); i++)
                 {
                     Player member = (Player)characters.ElementAt(i);
-                    if (member.clanID != -1 && member.clanID == Player.k().clan.ID)
+                    if (member.clanID != -1 && member.clanID == Player.GetMyCharacter().clan.ID)
                     {
-                        if (member.bz() && member.asy < Player.k().asy)
+                        if (member.bz() && member.x < Player.GetMyCharacter().x)
                         {
                             int leftRows = maxRows;
                             if (Player.ato.Count() != 0)
@@ -352,7 +352,7 @@ public partial class GameScene : BaseScreen, IValueStore
                                 leftCount++;
                             }
                         }
-                        else if (member.bz() && member.asy > Player.k().asy && rightCount <= maxRows)
+                        else if (member.bz() && member.x > Player.GetMyCharacter().x && rightCount <= maxRows)
                         {
                             Messenger.an.l(a, member.cName, Dialogs.screenWidth - 25, listTop - 12 + rightCount * 12, Messenger.acw, Messenger.ak);
                             member.ch(a, Dialogs.screenWidth - 15, listTop + rightCount * 12 - 5);
@@ -361,7 +361,7 @@ public partial class GameScene : BaseScreen, IValueStore
                     }
                 }
             }
-            ChatPanel.d().k(a);
+            ChatPanel.GetInstance().k(a);
             if (jm && !Dialogs.panel.isShow && Dialogs.gameTick % 4 == 0)
                 a.DrawImage(Actor.akf, cmdMenu.x + 15, cmdMenu.y + 30, Graphics.aee | Graphics.adz);
             if (isSuperPower)
@@ -434,7 +434,7 @@ public partial class GameScene : BaseScreen, IValueStore
                 focusEffectDelay = 10;
                 int targetX = target.GetX();
                 int range = 0;
-                int distance = global::fs.v(Player.k().asy - targetX);
+                int distance = global::fs.v(Player.GetMyCharacter().x - targetX);
                 if (distance <= 80)
                     range = 1;
                 else if (distance > 80 && distance <= 200)
@@ -444,12 +444,12 @@ public partial class GameScene : BaseScreen, IValueStore
                 else
                     range = 4;
                 global::fs.h(StringDecryptor.Decrypt("", 58293) + range);
-                if (target.Equals(Player.k().mobFocus) || ((target.Equals(Player.k().charFocus) && Player.k().dt(Player.k().charFocus))))
+                if (target.Equals(Player.GetMyCharacter().mobFocus) || ((target.Equals(Player.GetMyCharacter().charFocus) && Player.GetMyCharacter().dt(Player.GetMyCharacter().charFocus))))
                 {
                     global::bl.a(135, target.GetX(), target.GetY(), range);
                     return;
                 }
-                if (target.Equals(Player.k().npcFocus) || target.Equals(Player.k().itemFocus) || target.Equals(Player.k().charFocus))
+                if (target.Equals(Player.GetMyCharacter().npcFocus) || target.Equals(Player.GetMyCharacter().itemFocus) || target.Equals(Player.GetMyCharacter().charFocus))
                     global::bl.a(136, target.GetX(), target.GetY(), range);
             }
         }
@@ -464,7 +464,7 @@ public partial class GameScene : BaseScreen, IValueStore
         IMetricSource target = FindObjectAt(clickX, clickY);
         if (target != null)
         {
-            if (!target.Equals(Player.k().npcFocus) || GameState.ba != 51)
+            if (!target.Equals(Player.GetMyCharacter().npcFocus) || GameState.ba != 51)
                 return;
         }
         global::bl.a(134, clickX, clickY + Dialogs.dj / 2, 3);
@@ -472,7 +472,7 @@ public partial class GameScene : BaseScreen, IValueStore
     private void DrawExitArrows(Graphics a)
     {
         int offset = 10;
-        dz task = Player.k().taskMaint;
+        dz task = Player.GetMyCharacter().taskMaint;
         if (task != null && task.taskId == 0 && (task.index != 1 && task.index < 6 || task.index == 0))
             return;
         for (int i = 0; i < GameState.bk.Count(); i++)
@@ -521,8 +521,8 @@ public partial class GameScene : BaseScreen, IValueStore
     }
     public static Player FindCharacterById(int charId)
     {
-        if (Player.k() != null && charId == Player.k().charID)
-            return Player.k();
+        if (Player.GetMyCharacter() != null && charId == Player.GetMyCharacter().charID)
+            return Player.GetMyCharacter();
         for (int i = 0; i < characters.Count(); i++)
         {
             Player character = (Player)characters.ElementAt(i);
@@ -572,14 +572,14 @@ public partial class GameScene : BaseScreen, IValueStore
                         {
                             if (nearest == null)
                                 nearest = npc;
-                            else if (global::fs.v(npc.asy - Player.k().asy) < global::fs.v(nearest.asy - Player.k().asy))
+                            else if (global::fs.v(npc.x - Player.GetMyCharacter().x) < global::fs.v(nearest.x - Player.GetMyCharacter().x))
                                 nearest = npc;
                         }
                     }
-                    if (nearest != null && nearest.statusMe != 15 && (nearest.asy <= cameraX || nearest.asy >= cameraX + viewWidth || nearest.asz <= cameraY || nearest.asz >= cameraY + viewHeight) && Dialogs.gameTick % 10 >= 5)
+                    if (nearest != null && nearest.statusMe != 15 && (nearest.x <= cameraX || nearest.x >= cameraX + viewWidth || nearest.y <= cameraY || nearest.y >= cameraY + viewHeight) && Dialogs.gameTick % 10 >= 5)
                     {
-                        int dx = nearest.asy - Player.k().asy;
-                        int dy = nearest.asz - Player.k().asz;
+                        int dx = nearest.x - Player.GetMyCharacter().x;
+                        int dy = nearest.y - Player.GetMyCharacter().y;
                         int arrowX = 0;
                         int arrowY = 0;
                         int direction = 0;

@@ -162,7 +162,7 @@ public class RewardScene : BaseScreen
 		{
 			return;
 		}
-		this.groundY = Player.k().asz - 10;
+		this.groundY = Player.GetMyCharacter().y - 10;
 		this.InitPath();
 		this.pieces = new FlyingPiece[imageIds.Length];
 		for (int i = 0; i < this.pieces.Length; i++)
@@ -185,9 +185,9 @@ public class RewardScene : BaseScreen
 		this.currencyType = currency;
 		this.pricePerPiece = price;
 		this.totalCost = 0;
-		Player.k().cv(470, 408, 1);
-		Player.k().cdir = 2;
-		Player.k().statusMe = 1;
+		Player.GetMyCharacter().MoveTo(470, 408, 1);
+		Player.GetMyCharacter().cdir = 2;
+		Player.GetMyCharacter().statusMe = 1;
 		this.playerFrameIndex = 0;
 		this.beamFrameIndex = 0;
 		this.beamFrame = 0;
@@ -197,7 +197,7 @@ public class RewardScene : BaseScreen
 		this.ticketCount = 0;
 		this.UpdateTicketCount();
 		this.OnEnter();
-		SoundManager.b().am();
+		SoundManager.GetInstance().am();
 	}
 
 	private void InitPath()
@@ -318,7 +318,7 @@ public class RewardScene : BaseScreen
 						{
 							Effect effect = new Effect('\u0013', (short)(this.pieces[i].x - 5), (short)(this.pieces[i].y + 25), 2, 1, -1);
 							ax.a(effect);
-							SoundManager.b().aa();
+							SoundManager.GetInstance().aa();
 							this.pieces[i].isDone = true;
 							if (!this.hasLanded)
 							{
@@ -356,14 +356,14 @@ public class RewardScene : BaseScreen
 				{
 					this.playerFrameIndex = this.playerFrames.Length - 1;
 					this.isBeamShown = true;
-					SoundManager.b().aw();
+					SoundManager.GetInstance().aw();
 					if (!this.isSent && this.sendTime - Dialogs.timeNow < 0L)
 					{
-						PacketSender.a().es(2, (byte)(this.GetTicketPieces() + this.GetPaidPieces()));
+						PacketSender.GetInstance().CrackBall(2, (byte)(this.GetTicketPieces() + this.GetPaidPieces()));
 						this.isSent = true;
 					}
 				}
-				Player.k().atc = this.playerFrames[this.playerFrameIndex];
+				Player.GetMyCharacter().atc = this.playerFrames[this.playerFrameIndex];
 				this.beamFrameIndex++;
 				if (this.beamFrameIndex > 5)
 				{
@@ -402,7 +402,7 @@ public class RewardScene : BaseScreen
 				{
 					if (this.pieces[i].isPaint)
 					{
-						this.pieces[i].xTo = Player.k().asy;
+						this.pieces[i].xTo = Player.GetMyCharacter().x;
 					}
 				}
 				this.state = 5;
@@ -496,7 +496,7 @@ public class RewardScene : BaseScreen
 
 	private static bool IsChatShown()
 	{
-		return ChatPanel.d().isShow;
+		return ChatPanel.GetInstance().isShow;
 	}
 
 	private void HandleTouch()
@@ -533,15 +533,15 @@ public class RewardScene : BaseScreen
 		{
 			return;
 		}
-		SoundManager.b().l();
+		SoundManager.GetInstance().l();
 		int money;
 		if (this.currencyType == 0)
 		{
-			money = Player.k().xu;
+			money = Player.GetMyCharacter().xu;
 		}
 		else
 		{
-			money = Player.k().et();
+			money = Player.GetMyCharacter().GetTotalLuong();
 		}
 		int selected = 0;
 		for (int i = 0; i < this.pieces.Length; i++)
@@ -579,14 +579,14 @@ public class RewardScene : BaseScreen
 			if (this.GetTicketPieces() + this.GetPaidPieces() > 0)
 			{
 				this.state = 2;
-				SoundManager.b().k();
-				Player.k().br(GameScene.axv[13], 0);
+				SoundManager.GetInstance().k();
+				Player.GetMyCharacter().br(GameScene.axv[13], 0);
 				this.sendTime = Dialogs.timeNow + (long)fs.q(2000, 3000);
 			}
 		}
 		else if (this.panelY == Dialogs.halfScreenHeight / 3)
 		{
-			PacketSender.a().es((int)this.currencyType, 0);
+			PacketSender.GetInstance().CrackBall((int)this.currencyType, 0);
 		}
 	}
 
@@ -615,16 +615,16 @@ public class RewardScene : BaseScreen
 			{
 				if (RewardScene.beamSprite != null)
 				{
-					int beamX = Player.k().asy - RewardScene.beamSprite.frameWidth - 28;
+					int beamX = Player.GetMyCharacter().x - RewardScene.beamSprite.frameWidth - 28;
 					for (int i = 0; i < Dialogs.screenWidth / RewardScene.beamSprite.frameWidth + 1; i++)
 					{
-						RewardScene.beamSprite.DrawFrame(this.beamFrame, beamX - i * (RewardScene.beamSprite.frameWidth - 1), Player.k().asz - RewardScene.beamSprite.frameHeight / 2 - 12 + 2, 0, 0, g);
+						RewardScene.beamSprite.DrawFrame(this.beamFrame, beamX - i * (RewardScene.beamSprite.frameWidth - 1), Player.GetMyCharacter().y - RewardScene.beamSprite.frameHeight / 2 - 12 + 2, 0, 0, g);
 					}
 				}
 				if (RewardScene.beamHeadSprite != null)
 				{
-					int headX = Player.k().asy - RewardScene.beamHeadSprite.frameWidth - 10;
-					RewardScene.beamHeadSprite.DrawFrame(this.beamFrame, headX - 5, Player.k().asz - RewardScene.beamHeadSprite.frameHeight / 2 - 12, 0, 0, g);
+					int headX = Player.GetMyCharacter().x - RewardScene.beamHeadSprite.frameWidth - 10;
+					RewardScene.beamHeadSprite.DrawFrame(this.beamFrame, headX - 5, Player.GetMyCharacter().y - RewardScene.beamHeadSprite.frameHeight / 2 - 12, 0, 0, g);
 				}
 			}
 			GameScene.ResetScreenRect(g);
@@ -635,10 +635,10 @@ public class RewardScene : BaseScreen
 			g.FillRect(barX, barY - 15, barWidth, 15);
 			g.DrawImage(fo.bdk, barX + 11, barY - 7, 3);
 			g.DrawImage(fo.bdm, barX + 90, barY - 8, 3);
-			Messenger.adw.l(g, Player.k().xu + string.Empty, barX + 24, barY - 13, Messenger.acv, Messenger.ak);
-			Messenger.adw.l(g, Player.k().luong + string.Empty, barX + 100, barY - 13, Messenger.acv, Messenger.ak);
+			Messenger.adw.l(g, Player.GetMyCharacter().xu + string.Empty, barX + 24, barY - 13, Messenger.acv, Messenger.ak);
+			Messenger.adw.l(g, Player.GetMyCharacter().luong + string.Empty, barX + 100, barY - 13, Messenger.acv, Messenger.ak);
 			g.DrawImage(fo.bdn, barX + 150, barY - 7, 3);
-			Messenger.adw.l(g, Player.k().luongKhoa + string.Empty, barX + 160, barY - 13, Messenger.acv, Messenger.ak);
+			Messenger.adw.l(g, Player.GetMyCharacter().luongKhoa + string.Empty, barX + 160, barY - 13, Messenger.acv, Messenger.ak);
 			g.DrawImage(fo.bdl, barX + 200, barY - 7, 3);
 			Messenger.adw.l(g, this.ticketCount + string.Empty, barX + 210, barY - 13, Messenger.acv, Messenger.ak);
 			if (this.state < 4)
@@ -745,14 +745,14 @@ public class RewardScene : BaseScreen
 	private void UpdateTicketCount()
 	{
 		this.ticketCount = 0;
-		for (int i = 0; i < Player.k().arrItemBag.Length; i++)
+		for (int i = 0; i < Player.GetMyCharacter().arrItemBag.Length; i++)
 		{
-			ItemSlot slot = Player.k().arrItemBag[i];
+			ItemSlot slot = Player.GetMyCharacter().arrItemBag[i];
 			if (slot != null)
 			{
-				if (Player.k().arrItemBag[i].template.id == this.itemTemplateId)
+				if (Player.GetMyCharacter().arrItemBag[i].template.id == this.itemTemplateId)
 				{
-					this.ticketCount = (int)Player.k().arrItemBag[i].quantity;
+					this.ticketCount = (int)Player.GetMyCharacter().arrItemBag[i].quantity;
 					break;
 				}
 			}

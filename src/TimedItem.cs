@@ -62,10 +62,10 @@ public class TimedItem {
 
 	
 	public static void UseItemInBag(int itemId) {
-        for (int i = 0; i < Player.k().arrItemBag.Length; i++) {
-            ItemSlot slot = Player.k().arrItemBag[i];
+        for (int i = 0; i < Player.GetMyCharacter().arrItemBag.Length; i++) {
+            ItemSlot slot = Player.GetMyCharacter().arrItemBag[i];
 			if (slot != null && slot.template.id == itemId) {
-				PacketSender.a().v(0, 1, (sbyte)slot.indexUI, -1);
+				PacketSender.GetInstance().UseItem(0, 1, (sbyte)slot.indexUI, -1);
 				return;
 			}
 		}

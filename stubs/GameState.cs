@@ -152,7 +152,7 @@ public class ChatPanel
 
 	public bool isShow;
 
-	public static ChatPanel d()
+	public static ChatPanel GetInstance()
 	{
 		return ChatPanel.instance;
 	}

@@ -6,12 +6,12 @@ public class PacketSender
 {
 	private static PacketSender instance = new PacketSender();
 
-	public static PacketSender a()
+	public static PacketSender GetInstance()
 	{
 		return PacketSender.instance;
 	}
 
-	public void es(int type, int count)
+	public void CrackBall(int type, int count)
 	{
 		Console.WriteLine("server: crack " + type + " count " + count);
 		if (type == 2 && count > 0)
@@ -25,7 +25,7 @@ public class PacketSender
 		}
 	}
 
-	public void v(int type, int where, sbyte index, int template)
+	public void UseItem(int type, int where, sbyte index, int template)
 	{
 		Console.WriteLine("server: use item " + type + " " + where + " slot " + index + " " + template);
 	}

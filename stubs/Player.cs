@@ -14,9 +14,9 @@ public class Player : IMetricSource
 
 	public Clan clan;
 
-	public int asy;
+	public int x;
 
-	public int asz;
+	public int y;
 
 	public int atb;
 
@@ -62,7 +62,7 @@ public class Player : IMetricSource
 
 	public int tFusion;
 
-	public static Player k()
+	public static Player GetMyCharacter()
 	{
 		return Player.myCharacter;
 	}
@@ -74,17 +74,17 @@ public class Player : IMetricSource
 
 	public int GetX()
 	{
-		return this.asy;
+		return this.x;
 	}
 
 	public int GetY()
 	{
-		return this.asz;
+		return this.y;
 	}
 
-	public virtual void ez(Graphics g)
+	public virtual void Paint(Graphics g)
 	{
-		g.DrawImage(new GameImage("char " + this.charID + " " + this.cName), this.asy, this.asz, Graphics.aee | Graphics.adz);
+		g.DrawImage(new GameImage("char " + this.charID + " " + this.cName), this.x, this.y, Graphics.aee | Graphics.adz);
 	}
 
 	public void cl(Graphics g)
@@ -134,13 +134,13 @@ public class Player : IMetricSource
 		return false;
 	}
 
-	public void cv(int x, int y, int speed)
+	public void MoveTo(int x, int y, int speed)
 	{
-		this.asy = x;
-		this.asz = y;
+		this.x = x;
+		this.y = y;
 	}
 
-	public int et()
+	public int GetTotalLuong()
 	{
 		return this.luong + this.luongKhoa;
 	}
@@ -150,9 +150,9 @@ public class Npc : Player
 {
 	public NpcTemplate template;
 
-	public override void ez(Graphics g)
+	public override void Paint(Graphics g)
 	{
-		g.DrawImage(new GameImage("npc " + this.template.npcTemplateId), this.asy, this.asz, Graphics.aee | Graphics.adz);
+		g.DrawImage(new GameImage("npc " + this.template.npcTemplateId), this.x, this.y, Graphics.aee | Graphics.adz);
 	}
 
 	public void d(Graphics g)
@@ -178,7 +178,7 @@ public class Mob : IMetricSource
 		return this.y;
 	}
 
-	public void ez(Graphics g)
+	public void Paint(Graphics g)
 	{
 		g.DrawImage(new GameImage("mob " + this.mobId), this.x, this.y, Graphics.aee | Graphics.adz);
 	}

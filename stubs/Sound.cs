@@ -3,7 +3,7 @@ public class SoundManager
 {
 	private static SoundManager instance = new SoundManager();
 
-	public static SoundManager b()
+	public static SoundManager GetInstance()
 	{
 		return SoundManager.instance;
 	}

@@ -5,7 +5,7 @@ public class GameSceneTests : SceneTest
 	[Fact]
 	public void PaintedFrameListsClanMembersBesideYou()
 	{
-		Player.k().clan = new Clan { ID = 7 };
+		Player.GetMyCharacter().clan = new Clan { ID = 7 };
 		AddCharacter(2, "Anna", 100, 7);
 		AddCharacter(3, "Binh", 500, 7);
 		AddCharacter(4, "Carl", 200, 8);
@@ -28,10 +28,10 @@ public class GameSceneTests : SceneTest
 		Player anna = AddCharacter(2, "Anna", 100, -1);
 		Npc npc = AddNpc(5, 700);
 		Mob mob = AddMob(9, 200);
-		Player.k().charID = 1;
+		Player.GetMyCharacter().charID = 1;
 
 		Assert.Same(anna, GameScene.FindCharacterById(2));
-		Assert.Same(Player.k(), GameScene.FindCharacterById(1));
+		Assert.Same(Player.GetMyCharacter(), GameScene.FindCharacterById(1));
 		Assert.Null(GameScene.FindCharacterById(3));
 		Assert.Same(npc, GameScene.FindNpcById(5));
 		Assert.Null(GameScene.FindNpcById(6));
@@ -39,7 +39,7 @@ public class GameSceneTests : SceneTest
 		Assert.Same(mob, GameScene.GetMobByIndex(0));
 		Assert.Null(GameScene.FindMobById(8));
 		Assert.Null(GameScene.FindNpcOfCurrentType());
-		Player.k().taskMaint = new dz { taskId = 2, index = 3, npcTemplateId = 5 };
+		Player.GetMyCharacter().taskMaint = new dz { taskId = 2, index = 3, npcTemplateId = 5 };
 		Assert.Same(npc, GameScene.FindNpcOfCurrentType());
 	}
 
@@ -50,7 +50,7 @@ public class GameSceneTests : SceneTest
 		Dialogs.gameTick = 5;
 		Assert.DoesNotContain("image arrow", Paint());
 
-		Player.k().taskMaint = new dz { taskId = 2, index = 3, npcTemplateId = 7 };
+		Player.GetMyCharacter().taskMaint = new dz { taskId = 2, index = 3, npcTemplateId = 7 };
 		Assert.Contains("image arrow frame 0 transform 0 630,190", Paint());
 		Dialogs.gameTick = 4;
 		Assert.DoesNotContain("image arrow", Paint());
@@ -65,9 +65,9 @@ public class GameSceneTests : SceneTest
 		Assert.Contains("image arrow frame 0 transform 0 1164,268", frame);
 		Assert.Contains("image arrow frame 0 transform 2 36,268", frame);
 
-		Player.k().taskMaint = new dz { taskId = 0, index = 3, npcTemplateId = -1 };
+		Player.GetMyCharacter().taskMaint = new dz { taskId = 0, index = 3, npcTemplateId = -1 };
 		Assert.DoesNotContain("image arrow", Paint());
-		Player.k().taskMaint.index = 1;
+		Player.GetMyCharacter().taskMaint.index = 1;
 		Assert.Contains("image arrow", Paint());
 	}
 
@@ -99,10 +99,10 @@ public class GameSceneTests : SceneTest
 
 		Tap(400, 300);
 		Assert.Contains("effect: 134 at 400,300 range 3", this.output.ToString());
-		Assert.Null(Player.k().mobFocus);
+		Assert.Null(Player.GetMyCharacter().mobFocus);
 
 		Tap(205, 290);
-		Assert.Same(mob, Player.k().mobFocus);
+		Assert.Same(mob, Player.GetMyCharacter().mobFocus);
 		RunFor(400);
 		Assert.Contains("effect: 135 at 200,300 range 2", this.output.ToString());
 		Assert.DoesNotContain("effect: 134 at 205", this.output.ToString());

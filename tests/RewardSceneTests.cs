@@ -5,8 +5,8 @@ public class RewardSceneTests : SceneTest
 {
 	private static void Open(int xu, int tickets, params short[] imageIds)
 	{
-		Player.k().xu = xu;
-		Player.k().arrItemBag[0] = new ItemSlot { template = new ItemTemplate { id = 77 }, indexUI = 0, quantity = tickets };
+		Player.GetMyCharacter().xu = xu;
+		Player.GetMyCharacter().arrItemBag[0] = new ItemSlot { template = new ItemTemplate { id = 77 }, indexUI = 0, quantity = tickets };
 		RewardScene.GetInstance().Begin(imageIds, 0, 10, 77);
 		RunFor(2100);
 	}

@@ -24,9 +24,9 @@ public abstract class SceneTest : IDisposable
 		GameState.bks = 1200;
 		GameState.bkt = 480;
 		GameState.bkq = 50;
-		Player me = Player.k();
-		me.asy = 300;
-		me.asz = 300;
+		Player me = Player.GetMyCharacter();
+		me.x = 300;
+		me.y = 300;
 		me.clan = null;
 		me.taskMaint = null;
 		me.mobFocus = null;
@@ -77,14 +77,14 @@ public abstract class SceneTest : IDisposable
 
 	protected static Player AddCharacter(int id, string name, int x, int clanId)
 	{
-		Player character = new Player { charID = id, cName = name, asy = x, asz = 300, clanID = clanId };
+		Player character = new Player { charID = id, cName = name, x = x, y = 300, clanID = clanId };
 		GameScene.characters.Add(character);
 		return character;
 	}
 
 	protected static Npc AddNpc(int template, int x)
 	{
-		Npc npc = new Npc { template = new NpcTemplate { npcTemplateId = template }, asy = x, asz = 300 };
+		Npc npc = new Npc { template = new NpcTemplate { npcTemplateId = template }, x = x, y = 300 };
 		GameScene.npcs.Add(npc);
 		return npc;
 	}

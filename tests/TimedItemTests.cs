@@ -5,7 +5,7 @@ public class TimedItemTests : SceneTest
 	[Fact]
 	public void DueEntryUsesItsBagSlotAndOneNotDueWaits()
 	{
-		Player.k().arrItemBag[3] = new ItemSlot { template = new ItemTemplate { id = 40 }, indexUI = 3, quantity = 5 };
+		Player.GetMyCharacter().arrItemBag[3] = new ItemSlot { template = new ItemTemplate { id = 40 }, indexUI = 3, quantity = 5 };
 		TimedItem.Entries.Add(new TimedItem("Potion", 40, 1, Clock.l() - 1500));
 		TimedItem.Entries.Add(new TimedItem("Elixir", 41, 1, Clock.l() - 1500));
 		TimedItem.Entries.Add(new TimedItem("Tonic", 40, 60, Clock.l()));
@@ -20,7 +20,7 @@ public class TimedItemTests : SceneTest
 	[Fact]
 	public void RemovedEntryIsNoLongerUsed()
 	{
-		Player.k().arrItemBag[3] = new ItemSlot { template = new ItemTemplate { id = 40 }, indexUI = 3, quantity = 5 };
+		Player.GetMyCharacter().arrItemBag[3] = new ItemSlot { template = new ItemTemplate { id = 40 }, indexUI = 3, quantity = 5 };
 		TimedItem.Entries.Add(new TimedItem("Potion", 40, 1, Clock.l() - 1500));
 		Assert.True(TimedItem.ContainsId(40));
 
