@@ -104,11 +104,11 @@ public partial class GameScene
 
     public void DrawBackgrounds(Graphics a, int layer)
     {
-        for (int i = 0; i < GameState.bm.Count(); i++)
+        for (int i = 0; i < GameState.backgrounds.Count(); i++)
         {
-            bs background = (bs)GameState.bm.ElementAt(i);
+            BackgroundItem background = (BackgroundItem)GameState.backgrounds.ElementAt(i);
             if (background.idImage != -1 && background.layer == layer)
-                background.g(a);
+                background.Paint(a);
         }
     }
 

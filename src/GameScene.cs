@@ -65,10 +65,10 @@ public partial class GameScene : BaseScreen, IValueStore
         for (int i = 0; i < characters.Count(); i++)
         {
             Player character = (Player)characters.ElementAt(i);
-            if (character.isMabuHold && GameState.ba == 128)
+            if (character.isMabuHold && GameState.mapId == 128)
                 character.cr(a, character.x, character.y, 0);
         }
-        if (Player.GetMyCharacter().isMabuHold && GameState.ba == 128)
+        if (Player.GetMyCharacter().isMabuHold && GameState.mapId == 128)
             Player.GetMyCharacter().cr(a, Player.GetMyCharacter().x, Player.GetMyCharacter().y, 0);
         DrawBackgrounds(a, 2);
         if (Player.GetMyCharacter().cmdMenu != null && Dialogs.isTouch)
@@ -187,32 +187,32 @@ public partial class GameScene : BaseScreen, IValueStore
         if (Player.GetMyCharacter().chatInfo != null)
             Player.GetMyCharacter().chatInfo.b(a, Player.GetMyCharacter().x, Player.GetMyCharacter().y - Player.GetMyCharacter().atb, Player.GetMyCharacter().cdir);
         au.u(a);
-        for (int i = 0; i < GameState.bm.Count(); i++)
+        for (int i = 0; i < GameState.backgrounds.Count(); i++)
         {
-            bs background = (bs)GameState.bm.ElementAt(i);
+            BackgroundItem background = (BackgroundItem)GameState.backgrounds.ElementAt(i);
             if (background.idImage != -1 && background.layer > 3)
-                background.g(a);
+                background.Paint(a);
         }
         df.k(a);
-        if (GameState.ba == 120)
+        if (GameState.mapId == 120)
         {
             if (percentMabu != 100)
             {
                 int barWidth = percentMabu * Graphics.GetImageWidth(im) / 100;
-                a.DrawImage(im, GameState.bks / 2 - Graphics.GetImageWidth(im) / 2, 220, 0);
-                a.SetClip(GameState.bks / 2 - Graphics.GetImageWidth(im) / 2, 220, barWidth, 10);
-                a.DrawImage(ij, GameState.bks / 2 - Graphics.GetImageWidth(im) / 2, 220, 0);
+                a.DrawImage(im, GameState.mapWidth / 2 - Graphics.GetImageWidth(im) / 2, 220, 0);
+                a.SetClip(GameState.mapWidth / 2 - Graphics.GetImageWidth(im) / 2, 220, barWidth, 10);
+                a.DrawImage(ij, GameState.mapWidth / 2 - Graphics.GetImageWidth(im) / 2, 220, 0);
                 a.SetClip(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
             }
             if (mabuEff)
             {
                 tMabuEff++;
                 if (Dialogs.gameTick % 3 == 0)
-                    ax.a(new Effect(19, global::fs.q(GameState.bks / 2 - 50, GameState.bks / 2 + 50), 340, 2, 1, -1));
+                    ax.a(new Effect(19, global::fs.q(GameState.mapWidth / 2 - 50, GameState.mapWidth / 2 + 50), 340, 2, 1, -1));
                 if (Dialogs.gameTick % 15 == 0)
-                    ax.a(new Effect(18, global::fs.q(GameState.bks / 2 - 5, GameState.bks / 2 + 5), global::fs.q(300, 320), 2, 1, -1));
+                    ax.a(new Effect(18, global::fs.q(GameState.mapWidth / 2 - 5, GameState.mapWidth / 2 + 5), global::fs.q(300, 320), 2, 1, -1));
                 if (tMabuEff == 100)
-                    bh(GameState.bks / 2, 300);
+                    bh(GameState.mapWidth / 2, 300);
                 if (tMabuEff == 110)
                 {
                     tMabuEff = 0;
@@ -234,18 +234,18 @@ public partial class GameScene : BaseScreen, IValueStore
             drawClouds = false;
         if (drawClouds && !isRongThanXuatHien)
         {
-            int cloudCount = GameState.bks / (Graphics.GetImageWidth(GameState.cn) + 50);
+            int cloudCount = GameState.mapWidth / (Graphics.GetImageWidth(GameState.cloudImage) + 50);
             if (cloudCount <= 0)
                 cloudCount = 1;
             if (GameState.bku != 28)
             {
                 for (int i = 0; i < cloudCount; i++)
                 {
-                    int cloudX = 100 + i * (Graphics.GetImageWidth(GameState.cn) + 50) - cameraX / 2;
+                    int cloudX = 100 + i * (Graphics.GetImageWidth(GameState.cloudImage) + 50) - cameraX / 2;
                     int cloudY = -20;
-                    int cloudWidth = Graphics.GetImageWidth(GameState.cn);
-                    if (cloudX + cloudWidth >= cameraX && cloudX <= cameraX + Dialogs.screenWidth && (cloudY + Graphics.GetImageHeight(GameState.cn) >= cameraY && cloudY <= cameraY + Dialogs.screenHeight))
-                        a.DrawImage(GameState.cn, 100 + i * (Graphics.GetImageWidth(GameState.cn) + 50) - cameraX / 2, cloudY, 0);
+                    int cloudWidth = Graphics.GetImageWidth(GameState.cloudImage);
+                    if (cloudX + cloudWidth >= cameraX && cloudX <= cameraX + Dialogs.screenWidth && (cloudY + Graphics.GetImageHeight(GameState.cloudImage) >= cameraY && cloudY <= cameraY + Dialogs.screenHeight))
+                        a.DrawImage(GameState.cloudImage, 100 + i * (Graphics.GetImageWidth(GameState.cloudImage) + 50) - cameraX / 2, cloudY, 0);
                 }
             }
         }
@@ -263,7 +263,7 @@ public partial class GameScene : BaseScreen, IValueStore
             Dialogs.q(StringDecryptor.Decrypt("", 59443), 1);
             Dialogs.q(StringDecryptor.Decrypt("", 61733), 1);
             a.Translate(-a.GetTranslateX(), -a.GetTranslateY());
-            if (GameState.ba == 128 || GameState.ba == 127)
+            if (GameState.mapId == 128 || GameState.mapId == 127)
             {
                 if (freezeBarValue != 0)
                 {
@@ -382,7 +382,7 @@ public partial class GameScene : BaseScreen, IValueStore
                 }
                 else
                 {
-                    if (xPower - tPower <= 0 && tPower >= GameState.bks)
+                    if (xPower - tPower <= 0 && tPower >= GameState.mapWidth)
                         tPower = -1;
                     else if (tPower > 0)
                     {
@@ -464,7 +464,7 @@ public partial class GameScene : BaseScreen, IValueStore
         IMetricSource target = FindObjectAt(clickX, clickY);
         if (target != null)
         {
-            if (!target.Equals(Player.GetMyCharacter().npcFocus) || GameState.ba != 51)
+            if (!target.Equals(Player.GetMyCharacter().npcFocus) || GameState.mapId != 51)
                 return;
         }
         global::bl.a(134, clickX, clickY + Dialogs.dj / 2, 3);
@@ -475,12 +475,12 @@ public partial class GameScene : BaseScreen, IValueStore
         dz task = Player.GetMyCharacter().taskMaint;
         if (task != null && task.taskId == 0 && (task.index != 1 && task.index < 6 || task.index == 0))
             return;
-        for (int i = 0; i < GameState.bk.Count(); i++)
+        for (int i = 0; i < GameState.exits.Count(); i++)
         {
-            Popup exit = (Popup)GameState.bk.ElementAt(i);
-            if (exit.minY == 0 || exit.maxY >= GameState.bkt - 24)
+            Popup exit = (Popup)GameState.exits.ElementAt(i);
+            if (exit.minY == 0 || exit.maxY >= GameState.mapHeight - 24)
             {
-                if (exit.maxY <= GameState.bkt / 2)
+                if (exit.maxY <= GameState.mapHeight / 2)
                 {
                     int arrowX = exit.minX + (exit.maxX - exit.minX) / 2;
                     int arrowY = exit.minY + (exit.maxY - exit.minY) / 2 + runArrow;
@@ -488,7 +488,7 @@ public partial class GameScene : BaseScreen, IValueStore
                         arrowY = exit.maxY + (exit.maxY - exit.minY) + runArrow + offset;
                     a.DrawRegion(arrowSprite, 0, 0, 13, 16, 6, arrowX, arrowY, global::fw.g);
                 }
-                else if (exit.minY >= GameState.bkt / 2)
+                else if (exit.minY >= GameState.mapHeight / 2)
                     a.DrawRegion(arrowSprite, 0, 0, 13, 16, 4, exit.minX + (exit.maxX - exit.minX) / 2, exit.minY - 12 - runArrow, global::fw.g);
             }
             else if (exit.minX >= 0 && exit.minX < 24)
@@ -498,7 +498,7 @@ public partial class GameScene : BaseScreen, IValueStore
                 else
                     a.DrawRegion(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 32, global::fw.g);
             }
-            else if (exit.minX <= GameState.bkq * 24 && exit.minX >= GameState.bkq * 24 - 48)
+            else if (exit.minX <= GameState.tileColumns * 24 && exit.minX >= GameState.tileColumns * 24 - 48)
             {
                 if (!Dialogs.isTouch)
                     a.DrawRegion(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 12, global::fw.g);

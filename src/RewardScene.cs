@@ -601,7 +601,7 @@ public class RewardScene : BaseScreen
 			{
 				if (this.pieces[i].isPaint && this.pieces[i].y > this.pieces[i].yTo - 20)
 				{
-					g.DrawImage(GameState.bp, this.pieces[i].x, this.pieces[i].yTo + 7, Graphics.aea | Graphics.adz);
+					g.DrawImage(GameState.shadowImage, this.pieces[i].x, this.pieces[i].yTo + 7, Graphics.aea | Graphics.adz);
 				}
 			}
 			for (int i = 0; i < this.pieces.Length; i++)
@@ -633,13 +633,13 @@ public class RewardScene : BaseScreen
 			int barY = 15;
 			g.SetColor(13524492);
 			g.FillRect(barX, barY - 15, barWidth, 15);
-			g.DrawImage(fo.bdk, barX + 11, barY - 7, 3);
-			g.DrawImage(fo.bdm, barX + 90, barY - 8, 3);
+			g.DrawImage(fo.xuIcon, barX + 11, barY - 7, 3);
+			g.DrawImage(fo.luongIcon, barX + 90, barY - 8, 3);
 			Messenger.adw.l(g, Player.GetMyCharacter().xu + string.Empty, barX + 24, barY - 13, Messenger.acv, Messenger.ak);
 			Messenger.adw.l(g, Player.GetMyCharacter().luong + string.Empty, barX + 100, barY - 13, Messenger.acv, Messenger.ak);
-			g.DrawImage(fo.bdn, barX + 150, barY - 7, 3);
+			g.DrawImage(fo.luongKhoaIcon, barX + 150, barY - 7, 3);
 			Messenger.adw.l(g, Player.GetMyCharacter().luongKhoa + string.Empty, barX + 160, barY - 13, Messenger.acv, Messenger.ak);
-			g.DrawImage(fo.bdl, barX + 200, barY - 7, 3);
+			g.DrawImage(fo.ticketIcon, barX + 200, barY - 7, 3);
 			Messenger.adw.l(g, this.ticketCount + string.Empty, barX + 210, barY - 13, Messenger.acv, Messenger.ak);
 			if (this.state < 4)
 			{
@@ -649,15 +649,15 @@ public class RewardScene : BaseScreen
 				g.FillRect(costX, barY, costWidth, 15);
 				if (this.currencyType == 0)
 				{
-					g.DrawImage(fo.bdk, costX + 21, barY + 8, 3);
+					g.DrawImage(fo.xuIcon, costX + 21, barY + 8, 3);
 				}
 				else
 				{
-					g.DrawImage(fo.bdn, costX + 21, barY + 7, 3);
-					g.DrawImage(fo.bdm, costX + 18, barY + 7, 3);
+					g.DrawImage(fo.luongKhoaIcon, costX + 21, barY + 7, 3);
+					g.DrawImage(fo.luongIcon, costX + 18, barY + 7, 3);
 				}
 				Messenger.al.l(g, StringDecryptor.Decrypt("壘䒅", 63244) + this.totalCost, costX + 30, barY + 2, Messenger.acv, Messenger.ak);
-				g.DrawImage(fo.bdl, costX + 80, barY + 7, 3);
+				g.DrawImage(fo.ticketIcon, costX + 80, barY + 7, 3);
 				Messenger.al.l(g, StringDecryptor.Decrypt("壘䒅", 63244) + (int)this.GetTicketPieces(), costX + 90, barY + 2, Messenger.acv, Messenger.ak);
 			}
 			g.DrawImage(GameScene.ho, RewardScene.buttonX[0], RewardScene.buttonY, 0);

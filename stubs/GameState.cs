@@ -4,25 +4,25 @@ using System;
 
 public class GameState
 {
-	public static int bks;
+	public static int mapWidth;
 
-	public static int bkt;
+	public static int mapHeight;
 
-	public static int bkq;
+	public static int tileColumns;
 
-	public static int ba;
+	public static int mapId;
 
 	public static int bd;
 
 	public static int bku;
 
-	public static ItemList bm = new ItemList();
+	public static ItemList backgrounds = new ItemList();
 
-	public static ItemList bk = new ItemList();
+	public static ItemList exits = new ItemList();
 
-	public static GameImage bp = new GameImage("shadow");
+	public static GameImage shadowImage = new GameImage("shadow");
 
-	public static GameImage cn = new GameImage("cloud");
+	public static GameImage cloudImage = new GameImage("cloud");
 
 	public static void s(Graphics g)
 	{
@@ -33,13 +33,13 @@ public class GameState
 	}
 }
 
-public class bs
+public class BackgroundItem
 {
 	public int idImage;
 
 	public int layer;
 
-	public void g(Graphics g)
+	public void Paint(Graphics g)
 	{
 		g.DrawImage(new GameImage("background " + this.idImage), 0, 0, 0);
 	}

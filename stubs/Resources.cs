@@ -38,13 +38,13 @@ public class fw
 
 public class fo
 {
-	public static GameImage bdk = new GameImage("icon xu");
+	public static GameImage xuIcon = new GameImage("icon xu");
 
-	public static GameImage bdl = new GameImage("icon ticket");
+	public static GameImage ticketIcon = new GameImage("icon ticket");
 
-	public static GameImage bdm = new GameImage("icon luong");
+	public static GameImage luongIcon = new GameImage("icon luong");
 
-	public static GameImage bdn = new GameImage("icon luongKhoa");
+	public static GameImage luongKhoaIcon = new GameImage("icon luongKhoa");
 }
 
 public class dt

@@ -59,8 +59,8 @@ public class GameSceneTests : SceneTest
 	[Fact]
 	public void ExitArrowsAreHiddenInEarlyTutorialSteps()
 	{
-		GameState.bk.Add(new Popup { minX = 1176, minY = 200, maxX = 1200, maxY = 300 });
-		GameState.bk.Add(new Popup { minX = 0, minY = 200, maxX = 24, maxY = 300 });
+		GameState.exits.Add(new Popup { minX = 1176, minY = 200, maxX = 1200, maxY = 300 });
+		GameState.exits.Add(new Popup { minX = 0, minY = 200, maxX = 24, maxY = 300 });
 		string frame = Paint();
 		Assert.Contains("image arrow frame 0 transform 0 1164,268", frame);
 		Assert.Contains("image arrow frame 0 transform 2 36,268", frame);

@@ -19,11 +19,11 @@ public abstract class SceneTest : IDisposable
 		GameScene.characters = new ItemList();
 		GameScene.npcs = new ItemList();
 		GameScene.mobs = new ItemList();
-		GameState.bk = new ItemList();
+		GameState.exits = new ItemList();
 		TimedItem.Entries = new ItemList();
-		GameState.bks = 1200;
-		GameState.bkt = 480;
-		GameState.bkq = 50;
+		GameState.mapWidth = 1200;
+		GameState.mapHeight = 480;
+		GameState.tileColumns = 50;
 		Player me = Player.GetMyCharacter();
 		me.x = 300;
 		me.y = 300;
