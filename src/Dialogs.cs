@@ -42,7 +42,7 @@ public class Dialogs
 
 	public static void q(string marker, int level)
 	{
-		fs.h(marker);
+		Utils.Log(marker);
 	}
 
 	public static void aa(Graphics g)

@@ -139,7 +139,7 @@ public partial class GameScene
         for (int i = 0; i < list.Count(); i++)
         {
             IMetricSource target = (IMetricSource)list.ElementAt(i);
-            if (global::fs.v(target.GetX() - x) <= 20 && global::fs.v(target.GetY() - y) <= 30)
+            if (System.Math.Abs(target.GetX() - x) <= 20 && System.Math.Abs(target.GetY() - y) <= 30)
                 return target;
         }
         return null;

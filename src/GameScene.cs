@@ -7,7 +7,7 @@ public partial class GameScene : BaseScreen, IValueStore
             return;
         string marker = StringDecryptor.Decrypt("", 58124);
         Dialogs.q(marker, 1);
-        if (isFreez || (isUseFreez && global::av.ahc == null))
+        if (isFreez || (isUseFreez && av.ahc == null))
         {
             freezeTimer++;
             if ((freezeTimer < 30 && freezeTimer >= 0 && Dialogs.gameTick % 4 == 0) || ((freezeTimer >= 30 && freezeTimer <= 50) && Dialogs.gameTick % 3 == 0) || freezeTimer > 50)
@@ -105,7 +105,7 @@ public partial class GameScene : BaseScreen, IValueStore
             }
             catch (System.Exception exception)
             {
-                b.c(StringDecryptor.Decrypt("", 61504) + exception.ToString());
+                ErrorLog.Write(StringDecryptor.Decrypt("", 61504) + exception.ToString());
             }
             if (character != null && (!Dialogs.panel.isShow || !Dialogs.panel.gw()) && character.isShadown)
                 character.cl(a);
@@ -144,7 +144,7 @@ public partial class GameScene : BaseScreen, IValueStore
             }
             catch (System.Exception exception)
             {
-                b.c(StringDecryptor.Decrypt("", 58549) + exception.ToString());
+                ErrorLog.Write(StringDecryptor.Decrypt("", 58549) + exception.ToString());
             }
             if (character != null && (!Dialogs.panel.isShow || !Dialogs.panel.gw()) && (character.skillPaint != null && character.bx() != null && character.indexSkill < character.bx().Length))
             {
@@ -208,9 +208,9 @@ public partial class GameScene : BaseScreen, IValueStore
             {
                 tMabuEff++;
                 if (Dialogs.gameTick % 3 == 0)
-                    ax.a(new Effect(19, global::fs.q(GameState.mapWidth / 2 - 50, GameState.mapWidth / 2 + 50), 340, 2, 1, -1));
+                    ax.a(new Effect(19, Utils.RandomRange(GameState.mapWidth / 2 - 50, GameState.mapWidth / 2 + 50), 340, 2, 1, -1));
                 if (Dialogs.gameTick % 15 == 0)
-                    ax.a(new Effect(18, global::fs.q(GameState.mapWidth / 2 - 5, GameState.mapWidth / 2 + 5), global::fs.q(300, 320), 2, 1, -1));
+                    ax.a(new Effect(18, Utils.RandomRange(GameState.mapWidth / 2 - 5, GameState.mapWidth / 2 + 5), Utils.RandomRange(300, 320), 2, 1, -1));
                 if (tMabuEff == 100)
                     bh(GameState.mapWidth / 2, 300);
                 if (tMabuEff == 110)
@@ -322,7 +322,7 @@ public partial class GameScene : BaseScreen, IValueStore
                 cx(a);
             ResetScreenRect(a);
             et(a);
-            if (!Dialogs.panel.isShow && Dialogs.bne == null && global::av.ahc == null && global::av.ahd == null && Dialogs.currentScreen.Equals(activeScene))
+            if (!Dialogs.panel.isShow && Dialogs.bne == null && av.ahc == null && av.ahd == null && Dialogs.currentScreen.Equals(activeScene))
             {
                 base.Draw(a);
                 if (BaseScreen.ta == 1 && cmdMenu != null)
@@ -369,7 +369,7 @@ public partial class GameScene : BaseScreen, IValueStore
                 dxPower += 5;
                 if (tPower >= 0)
                     tPower += dxPower;
-                global::fs.h(StringDecryptor.Decrypt("", 59422) + xPower);
+                Utils.Log(StringDecryptor.Decrypt("", 59422) + xPower);
                 if (tPower < 0)
                 {
                     tPower--;
@@ -403,8 +403,8 @@ public partial class GameScene : BaseScreen, IValueStore
             DrawLotteryNumbers(a);
             if (eg.oe == 1)
             {
-                long time = Clock.l() + timeOffset;
-                Messenger.adt.l(a, TimeFormatter.i(time), 10, Dialogs.screenHeight - 65, 0, Messenger.aa);
+                long time = Clock.CurrentTimeMillis() + timeOffset;
+                Messenger.adt.l(a, TimeFormatter.Format(time), 10, Dialogs.screenHeight - 65, 0, Messenger.aa);
             }
             if (!oy.Equals(string.Empty))
             {
@@ -434,7 +434,7 @@ public partial class GameScene : BaseScreen, IValueStore
                 focusEffectDelay = 10;
                 int targetX = target.GetX();
                 int range = 0;
-                int distance = global::fs.v(Player.GetMyCharacter().x - targetX);
+                int distance = System.Math.Abs(Player.GetMyCharacter().x - targetX);
                 if (distance <= 80)
                     range = 1;
                 else if (distance > 80 && distance <= 200)
@@ -443,14 +443,14 @@ public partial class GameScene : BaseScreen, IValueStore
                     range = 3;
                 else
                     range = 4;
-                global::fs.h(StringDecryptor.Decrypt("", 58293) + range);
+                Utils.Log(StringDecryptor.Decrypt("", 58293) + range);
                 if (target.Equals(Player.GetMyCharacter().mobFocus) || ((target.Equals(Player.GetMyCharacter().charFocus) && Player.GetMyCharacter().dt(Player.GetMyCharacter().charFocus))))
                 {
-                    global::bl.a(135, target.GetX(), target.GetY(), range);
+                    bl.a(135, target.GetX(), target.GetY(), range);
                     return;
                 }
                 if (target.Equals(Player.GetMyCharacter().npcFocus) || target.Equals(Player.GetMyCharacter().itemFocus) || target.Equals(Player.GetMyCharacter().charFocus))
-                    global::bl.a(136, target.GetX(), target.GetY(), range);
+                    bl.a(136, target.GetX(), target.GetY(), range);
             }
         }
     }
@@ -467,7 +467,7 @@ public partial class GameScene : BaseScreen, IValueStore
             if (!target.Equals(Player.GetMyCharacter().npcFocus) || GameState.mapId != 51)
                 return;
         }
-        global::bl.a(134, clickX, clickY + Dialogs.dj / 2, 3);
+        bl.a(134, clickX, clickY + Dialogs.dj / 2, 3);
     }
     private void DrawExitArrows(Graphics a)
     {
@@ -486,27 +486,27 @@ public partial class GameScene : BaseScreen, IValueStore
                     int arrowY = exit.minY + (exit.maxY - exit.minY) / 2 + runArrow;
                     if (Dialogs.isTouch)
                         arrowY = exit.maxY + (exit.maxY - exit.minY) + runArrow + offset;
-                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 6, arrowX, arrowY, global::fw.g);
+                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 6, arrowX, arrowY, fw.g);
                 }
                 else if (exit.minY >= GameState.mapHeight / 2)
-                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 4, exit.minX + (exit.maxX - exit.minX) / 2, exit.minY - 12 - runArrow, global::fw.g);
+                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 4, exit.minX + (exit.maxX - exit.minX) / 2, exit.minY - 12 - runArrow, fw.g);
             }
             else if (exit.minX >= 0 && exit.minX < 24)
             {
                 if (!Dialogs.isTouch)
-                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 12, global::fw.g);
+                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 12, fw.g);
                 else
-                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 32, global::fw.g);
+                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 2, exit.maxX + 12 + runArrow, exit.maxY - 32, fw.g);
             }
             else if (exit.minX <= GameState.tileColumns * 24 && exit.minX >= GameState.tileColumns * 24 - 48)
             {
                 if (!Dialogs.isTouch)
-                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 12, global::fw.g);
+                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 12, fw.g);
                 else
-                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 32, global::fw.g);
+                    a.DrawRegion(arrowSprite, 0, 0, 13, 16, 0, exit.minX - 12 - runArrow, exit.maxY - 32, fw.g);
             }
             else
-                a.DrawRegion(arrowSprite, 0, 0, 13, 16, 4, exit.minX + (exit.maxX - exit.minX) / 2, exit.maxY - 48 - runArrow, global::fw.g);
+                a.DrawRegion(arrowSprite, 0, 0, 13, 16, 4, exit.minX + (exit.maxX - exit.minX) / 2, exit.maxY - 48 - runArrow, fw.g);
         }
     }
     public static Npc FindNpcById(short templateId)
@@ -559,7 +559,7 @@ public partial class GameScene : BaseScreen, IValueStore
     {
         try
         {
-            if (global::av.ahc == null)
+            if (av.ahc == null)
             {
                 sbyte templateId = GetTaskNpcTemplateId();
                 if (templateId != -1)
@@ -572,7 +572,7 @@ public partial class GameScene : BaseScreen, IValueStore
                         {
                             if (nearest == null)
                                 nearest = npc;
-                            else if (global::fs.v(npc.x - Player.GetMyCharacter().x) < global::fs.v(nearest.x - Player.GetMyCharacter().x))
+                            else if (System.Math.Abs(npc.x - Player.GetMyCharacter().x) < System.Math.Abs(nearest.x - Player.GetMyCharacter().x))
                                 nearest = npc;
                         }
                     }
@@ -585,7 +585,7 @@ public partial class GameScene : BaseScreen, IValueStore
                         int direction = 0;
                         if (dx > 0 && dy >= 0)
                         {
-                            if (global::fs.v(dx) >= global::fs.v(dy))
+                            if (System.Math.Abs(dx) >= System.Math.Abs(dy))
                             {
                                 arrowX = viewWidth - 10;
                                 arrowY = viewHeight / 2 + 30;
@@ -602,7 +602,7 @@ public partial class GameScene : BaseScreen, IValueStore
                         }
                         else if (dx >= 0 && dy < 0)
                         {
-                            if (global::fs.v(dx) >= global::fs.v(dy))
+                            if (System.Math.Abs(dx) >= System.Math.Abs(dy))
                             {
                                 arrowX = viewWidth - 10;
                                 arrowY = viewHeight / 2 + 30;
@@ -619,7 +619,7 @@ public partial class GameScene : BaseScreen, IValueStore
                         }
                         if (dx < 0 && dy >= 0)
                         {
-                            if (global::fs.v(dx) >= global::fs.v(dy))
+                            if (System.Math.Abs(dx) >= System.Math.Abs(dy))
                             {
                                 arrowX = 10;
                                 arrowY = viewHeight / 2 + 30;
@@ -636,7 +636,7 @@ public partial class GameScene : BaseScreen, IValueStore
                         }
                         else if (dx <= 0 && dy < 0)
                         {
-                            if (global::fs.v(dx) >= global::fs.v(dy))
+                            if (System.Math.Abs(dx) >= System.Math.Abs(dy))
                             {
                                 arrowX = 10;
                                 arrowY = viewHeight / 2 + 30;
@@ -652,14 +652,14 @@ public partial class GameScene : BaseScreen, IValueStore
                             }
                         }
                         ResetScreenRect(a);
-                        a.DrawRegion(arrowSprite, 0, 0, 13, 16, direction, arrowX, arrowY, global::fw.g);
+                        a.DrawRegion(arrowSprite, 0, 0, 13, 16, direction, arrowX, arrowY, fw.g);
                     }
                 }
             }
         }
         catch (System.Exception exception)
         {
-            b.c(StringDecryptor.Decrypt("", 60314) + exception.ToString());
+            ErrorLog.Write(StringDecryptor.Decrypt("", 60314) + exception.ToString());
         }
     }
     public static void ResetScreenRect(Graphics a)

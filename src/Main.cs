@@ -10,14 +10,14 @@ public class Main
 		Dialogs.screenHeight = height;
 		Dialogs.halfScreenWidth = width / 2;
 		Dialogs.halfScreenHeight = height / 2;
-		Dialogs.timeNow = Clock.l();
+		Dialogs.timeNow = Clock.CurrentTimeMillis();
 		GameScene.GetInstance().OnEnter();
 		GameScene.GetInstance().kq = true;
 	}
 
 	public static void Frame()
 	{
-		Dialogs.timeNow = Clock.l();
+		Dialogs.timeNow = Clock.CurrentTimeMillis();
 		Dialogs.gameTick++;
 		Dialogs.currentScreen.HandleInput();
 		Dialogs.currentScreen.Update();

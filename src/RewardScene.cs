@@ -171,14 +171,14 @@ public class RewardScene : BaseScreen
 			this.pieces[i].idImg = imageIds[i];
 			this.pieces[i].count = i * 25;
 			this.pieces[i].yTo = -999;
-			this.pieces[i].vx = fs.q(2, 5);
-			this.pieces[i].dir = fs.q(-1, 2);
+			this.pieces[i].vx = Utils.RandomRange(2, 5);
+			this.pieces[i].dir = Utils.RandomRange(-1, 2);
 			this.pieces[i].a();
 		}
 		this.hasLanded = false;
 		this.isBeamShown = false;
 		this.isSent = false;
-		this.startTime = Dialogs.timeNow + (long)fs.q(1000, 2000);
+		this.startTime = Dialogs.timeNow + (long)Utils.RandomRange(1000, 2000);
 		this.state = 0;
 		this.selectedIndex = -1;
 		this.selectedButton = -1;
@@ -228,8 +228,8 @@ public class RewardScene : BaseScreen
 		}
 		for (int i = 0; i < this.sinValues.Length; i++)
 		{
-			this.sinValues[i] = fs.v(this.radius * fs.b(this.angle) / 1024);
-			this.cosValues[i] = fs.v(this.radius * fs.c(this.angle) / 1024);
+			this.sinValues[i] = Math.Abs(this.radius * Utils.Sin(this.angle) / 1024);
+			this.cosValues[i] = Math.Abs(this.radius * Utils.Cos(this.angle) / 1024);
 			if (this.angle < 90)
 			{
 				this.pathX[i] = this.centerX + this.cosValues[i];
@@ -558,7 +558,7 @@ public class RewardScene : BaseScreen
 			return;
 		}
 		this.selectedIndex = index;
-		this.pieces[this.selectedIndex].yTo = this.groundY + fs.q(-3, 3);
+		this.pieces[this.selectedIndex].yTo = this.groundY + Utils.RandomRange(-3, 3);
 	}
 
 	private void PressButton(int button)
@@ -581,7 +581,7 @@ public class RewardScene : BaseScreen
 				this.state = 2;
 				SoundManager.GetInstance().k();
 				Player.GetMyCharacter().br(GameScene.axv[13], 0);
-				this.sendTime = Dialogs.timeNow + (long)fs.q(2000, 3000);
+				this.sendTime = Dialogs.timeNow + (long)Utils.RandomRange(2000, 3000);
 			}
 		}
 		else if (this.panelY == Dialogs.halfScreenHeight / 3)

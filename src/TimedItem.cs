@@ -13,11 +13,11 @@ public class TimedItem {
 	public static void RefreshTimers() {
 		for (int i = 0; i < TimedItem.Entries.Count(); i++) {
 			TimedItem entry = (TimedItem)TimedItem.Entries.ElementAt(i);
-			long num = Clock.l() - entry.timeUse;
+			long num = Clock.CurrentTimeMillis() - entry.timeUse;
 			long num2 = entry.delay * 1000;
 			if (num > num2) {
 				TimedItem.UseItemInBag(entry.id);
-				entry.timeUse = Clock.l();
+				entry.timeUse = Clock.CurrentTimeMillis();
 			}
 		}
 	}

@@ -52,8 +52,8 @@ public abstract class SceneTest : IDisposable
 
 	protected static void RunFor(int milliseconds)
 	{
-		long end = Clock.l() + milliseconds;
-		while (Clock.l() < end)
+		long end = Clock.CurrentTimeMillis() + milliseconds;
+		while (Clock.CurrentTimeMillis() < end)
 		{
 			Main.Frame();
 			Thread.Sleep(30);

@@ -6,9 +6,9 @@ public class TimedItemTests : SceneTest
 	public void DueEntryUsesItsBagSlotAndOneNotDueWaits()
 	{
 		Player.GetMyCharacter().arrItemBag[3] = new ItemSlot { template = new ItemTemplate { id = 40 }, indexUI = 3, quantity = 5 };
-		TimedItem.Entries.Add(new TimedItem("Potion", 40, 1, Clock.l() - 1500));
-		TimedItem.Entries.Add(new TimedItem("Elixir", 41, 1, Clock.l() - 1500));
-		TimedItem.Entries.Add(new TimedItem("Tonic", 40, 60, Clock.l()));
+		TimedItem.Entries.Add(new TimedItem("Potion", 40, 1, Clock.CurrentTimeMillis() - 1500));
+		TimedItem.Entries.Add(new TimedItem("Elixir", 41, 1, Clock.CurrentTimeMillis() - 1500));
+		TimedItem.Entries.Add(new TimedItem("Tonic", 40, 60, Clock.CurrentTimeMillis()));
 
 		Main.Frame();
 		Main.Frame();
@@ -21,7 +21,7 @@ public class TimedItemTests : SceneTest
 	public void RemovedEntryIsNoLongerUsed()
 	{
 		Player.GetMyCharacter().arrItemBag[3] = new ItemSlot { template = new ItemTemplate { id = 40 }, indexUI = 3, quantity = 5 };
-		TimedItem.Entries.Add(new TimedItem("Potion", 40, 1, Clock.l() - 1500));
+		TimedItem.Entries.Add(new TimedItem("Potion", 40, 1, Clock.CurrentTimeMillis() - 1500));
 		Assert.True(TimedItem.ContainsId(40));
 
 		TimedItem.RemoveById(40);

@@ -1,39 +1,34 @@
 using System;
 using System.Diagnostics;
 
-public class fs
+public class Utils
 {
 	private static Random random = new Random();
 
-	public static int q(int a, int b)
+	public static int RandomRange(int a, int b)
 	{
-		return fs.random.Next(a, b);
+		return Utils.random.Next(a, b);
 	}
 
-	public static int v(int x)
-	{
-		return x < 0 ? -x : x;
-	}
-
-	public static int b(int degrees)
+	public static int Sin(int degrees)
 	{
 		return (int)(Math.Sin(degrees * Math.PI / 180) * 1024);
 	}
 
-	public static int c(int degrees)
+	public static int Cos(int degrees)
 	{
 		return (int)(Math.Cos(degrees * Math.PI / 180) * 1024);
 	}
 
-	public static void h(string text)
+	public static void Log(string text)
 	{
 		Debug.WriteLine(text);
 	}
 }
 
-public class b
+public class ErrorLog
 {
-	public static void c(string text)
+	public static void Write(string text)
 	{
 		Console.Error.WriteLine(text);
 	}
@@ -41,7 +36,7 @@ public class b
 
 public class Clock
 {
-	public static long l()
+	public static long CurrentTimeMillis()
 	{
 		return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
 	}
@@ -53,7 +48,7 @@ public class Clock
 
 public class TimeFormatter
 {
-	public static string i(long time)
+	public static string Format(long time)
 	{
 		return DateTimeOffset.FromUnixTimeMilliseconds(time).ToLocalTime().ToString("HH:mm:ss");
 	}
