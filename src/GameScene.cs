@@ -5,8 +5,7 @@ public partial class GameScene : BaseScreen, IValueStore
         sceneState = 0;
         if (!kq)
             return;
-        string marker = StringDecryptor.Decrypt("", 58124);
-        Dialogs.q(marker, 1);
+        Dialogs.q(StringDecryptor.Decrypt("", 58124), 1);
         if (isFreez || (isUseFreez && av.ahc == null))
         {
             freezeTimer++;
@@ -245,7 +244,7 @@ public partial class GameScene : BaseScreen, IValueStore
                     int cloudY = -20;
                     int cloudWidth = Graphics.GetImageWidth(GameState.cloudImage);
                     if (cloudX + cloudWidth >= cameraX && cloudX <= cameraX + Dialogs.screenWidth && (cloudY + Graphics.GetImageHeight(GameState.cloudImage) >= cameraY && cloudY <= cameraY + Dialogs.screenHeight))
-                        a.DrawImage(GameState.cloudImage, 100 + i * (Graphics.GetImageWidth(GameState.cloudImage) + 50) - cameraX / 2, cloudY, 0);
+                        a.DrawImage(GameState.cloudImage, cloudX, cloudY, 0);
                 }
             }
         }
@@ -422,7 +421,7 @@ public partial class GameScene : BaseScreen, IValueStore
                 numbers = numbers + randomNumber[i] + StringDecryptor.Decrypt("", 59430);
             df.g(a, 20, 45, 95, 35, 16777215, false);
             Messenger.aa.h(a, eg.i, 68, 50, 2);
-            Messenger.aa.h(a, numbers + string.Empty, 68, 65, 2);
+            Messenger.aa.h(a, numbers, 68, 65, 2);
         }
     }
     private void ShowFocusEffect(IMetricSource target)

@@ -178,7 +178,7 @@ public class RewardScene : BaseScreen
 		this.hasLanded = false;
 		this.isBeamShown = false;
 		this.isSent = false;
-		this.startTime = Dialogs.timeNow + (long)Utils.RandomRange(1000, 2000);
+		this.startTime = Dialogs.timeNow + Utils.RandomRange(1000, 2000);
 		this.state = 0;
 		this.selectedIndex = -1;
 		this.selectedButton = -1;
@@ -316,8 +316,7 @@ public class RewardScene : BaseScreen
 						}
 						if (this.pieces[i].y == this.pieces[i].yTo)
 						{
-							Effect effect = new Effect('\u0013', (short)(this.pieces[i].x - 5), (short)(this.pieces[i].y + 25), 2, 1, -1);
-							ax.a(effect);
+							ax.a(new Effect(19, this.pieces[i].x - 5, this.pieces[i].y + 25, 2, 1, -1));
 							SoundManager.GetInstance().aa();
 							this.pieces[i].isDone = true;
 							if (!this.hasLanded)
@@ -359,7 +358,7 @@ public class RewardScene : BaseScreen
 					SoundManager.GetInstance().aw();
 					if (!this.isSent && this.sendTime - Dialogs.timeNow < 0L)
 					{
-						PacketSender.GetInstance().CrackBall(2, (byte)(this.GetTicketPieces() + this.GetPaidPieces()));
+						PacketSender.GetInstance().CrackBall(2, this.GetTicketPieces() + this.GetPaidPieces());
 						this.isSent = true;
 					}
 				}
@@ -581,12 +580,12 @@ public class RewardScene : BaseScreen
 				this.state = 2;
 				SoundManager.GetInstance().k();
 				Player.GetMyCharacter().br(GameScene.axv[13], 0);
-				this.sendTime = Dialogs.timeNow + (long)Utils.RandomRange(2000, 3000);
+				this.sendTime = Dialogs.timeNow + Utils.RandomRange(2000, 3000);
 			}
 		}
 		else if (this.panelY == Dialogs.halfScreenHeight / 3)
 		{
-			PacketSender.GetInstance().CrackBall((int)this.currencyType, 0);
+			PacketSender.GetInstance().CrackBall(this.currencyType, 0);
 		}
 	}
 
@@ -658,7 +657,7 @@ public class RewardScene : BaseScreen
 				}
 				Messenger.al.l(g, StringDecryptor.Decrypt("壘䒅", 63244) + this.totalCost, costX + 30, barY + 2, Messenger.acv, Messenger.ak);
 				g.DrawImage(fo.ticketIcon, costX + 80, barY + 7, 3);
-				Messenger.al.l(g, StringDecryptor.Decrypt("壘䒅", 63244) + (int)this.GetTicketPieces(), costX + 90, barY + 2, Messenger.acv, Messenger.ak);
+				Messenger.al.l(g, StringDecryptor.Decrypt("壘䒅", 63244) + this.GetTicketPieces(), costX + 90, barY + 2, Messenger.acv, Messenger.ak);
 			}
 			g.DrawImage(GameScene.ho, RewardScene.buttonX[0], RewardScene.buttonY, 0);
 			if (this.selectedButton == 0)
@@ -685,7 +684,7 @@ public class RewardScene : BaseScreen
 				int rewardX = Dialogs.halfScreenWidth - this.rewardIds.Length * 30 / 2;
 				for (int i = 0; i < this.rewardIds.Length; i++)
 				{
-					dt.i(g, (int)this.rewardIds[i], rewardX + 5 + i * 30, this.panelY + 10, 0, 0);
+					dt.i(g, this.rewardIds[i], rewardX + 5 + i * 30, this.panelY + 10, 0, 0);
 				}
 			}
 		}
@@ -714,10 +713,10 @@ public class RewardScene : BaseScreen
 		{
 			if (this.pieces[i].isDone)
 			{
-				count = (byte)(count + 1);
+				count++;
 			}
 		}
-		if ((int)count > this.ticketCount)
+		if (count > this.ticketCount)
 		{
 			count = (byte)this.ticketCount;
 		}
@@ -731,7 +730,7 @@ public class RewardScene : BaseScreen
 		{
 			if (this.pieces[i].isDone)
 			{
-				count = (byte)(count + 1);
+				count++;
 			}
 		}
 		count = (byte)(count - this.GetTicketPieces());
@@ -750,9 +749,9 @@ public class RewardScene : BaseScreen
 			ItemSlot slot = Player.GetMyCharacter().arrItemBag[i];
 			if (slot != null)
 			{
-				if (Player.GetMyCharacter().arrItemBag[i].template.id == this.itemTemplateId)
+				if (slot.template.id == this.itemTemplateId)
 				{
-					this.ticketCount = (int)Player.GetMyCharacter().arrItemBag[i].quantity;
+					this.ticketCount = slot.quantity;
 					break;
 				}
 			}

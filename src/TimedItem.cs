@@ -13,9 +13,8 @@ public class TimedItem {
 	public static void RefreshTimers() {
 		for (int i = 0; i < TimedItem.Entries.Count(); i++) {
 			TimedItem entry = (TimedItem)TimedItem.Entries.ElementAt(i);
-			long num = Clock.CurrentTimeMillis() - entry.timeUse;
-			long num2 = entry.delay * 1000;
-			if (num > num2) {
+			long elapsed = Clock.CurrentTimeMillis() - entry.timeUse;
+			if (elapsed > entry.delay * 1000) {
 				TimedItem.UseItemInBag(entry.id);
 				entry.timeUse = Clock.CurrentTimeMillis();
 			}
@@ -36,8 +35,7 @@ public class TimedItem {
 	 
 	public static bool ContainsId(int itemId) {
 		for (int i = 0; i < TimedItem.Entries.Count(); i++) {
-			int num = ((TimedItem)TimedItem.Entries.ElementAt(i)).id;
-			if (num == itemId) {
+			if (((TimedItem)TimedItem.Entries.ElementAt(i)).id == itemId) {
 				return true;
 			}
 		}
@@ -48,8 +46,7 @@ public class TimedItem {
 
 	public static void RemoveById(int itemId) {
 		for (int i = 0; i < TimedItem.Entries.Count(); i++) {
-			int num = ((TimedItem)TimedItem.Entries.ElementAt(i)).id;
-			if (num == itemId) {
+			if (((TimedItem)TimedItem.Entries.ElementAt(i)).id == itemId) {
 				TimedItem.Entries.RemoveAt(i);
 				break;
 			}
