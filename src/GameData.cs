@@ -1,4 +1,4 @@
-public class dz
+public class TaskInfo
 {
 	public int taskId;
 

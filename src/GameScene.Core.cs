@@ -4,13 +4,13 @@ public partial class GameScene
     public static int cameraY;
     public static int axn;
     public static object[] axv = new object[14];
-    public static MessageDisplay ie = new MessageDisplay();
-    public static GameImage ho = Dialogs.LoadImage("button");
-    public static GameImage hp = Dialogs.LoadImage("button pressed");
+    public static MessageDisplay messageDisplay = new MessageDisplay();
+    public static GameImage buttonImage = Dialogs.LoadImage("button");
+    public static GameImage buttonPressedImage = Dialogs.LoadImage("button pressed");
     public static GameImage hk = Dialogs.LoadImage("menu button");
     public static GameImage hj = Dialogs.LoadImage("menu button small");
-    public static GameImage im = Dialogs.LoadImage("mabu bar");
-    public static GameImage ij = Dialogs.LoadImage("mabu bar frame");
+    public static GameImage mabuBarImage = Dialogs.LoadImage("mabu bar");
+    public static GameImage mabuBarFillImage = Dialogs.LoadImage("mabu bar fill");
     public static GameImage arrowSprite = Dialogs.LoadImage("arrow");
     public static bool isHudHidden;
     public static ItemList characters = new ItemList();
@@ -147,7 +147,7 @@ public partial class GameScene
 
     public static sbyte GetTaskNpcTemplateId()
     {
-        dz task = Player.GetMyCharacter().taskMaint;
+        TaskInfo task = Player.GetMyCharacter().taskMaint;
         if (task == null)
             return -1;
         return task.npcTemplateId;

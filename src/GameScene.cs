@@ -81,7 +81,7 @@ public partial class GameScene : BaseScreen, IValueStore
         Dialogs.q(StringDecryptor.Decrypt("", 61330), 1);
         au.w(a);
         for (int i = 0; i < az.t.Count(); i++)
-            ((az)az.t.ElementAt(i)).ez(a);
+            ((az)az.t.ElementAt(i)).Paint(a);
         for (int i = 0; i < ec.aom.Count(); i++)
             ((ec)ec.aom.ElementAt(i)).b(a);
         for (int i = 0; i < npcs.Count(); i++)
@@ -152,7 +152,7 @@ public partial class GameScene : BaseScreen, IValueStore
             }
         }
         for (int i = 0; i < effects.Count(); i++)
-            ((Actor)effects.ElementAt(i)).c(a);
+            ((Actor)effects.ElementAt(i)).Paint(a);
         a.Translate(0, -Dialogs.dj);
         Dialogs.q(StringDecryptor.Decrypt("", 57673), 1);
         dn(a);
@@ -168,7 +168,7 @@ public partial class GameScene : BaseScreen, IValueStore
         {
             Npc npc = (Npc)npcs.ElementAt(i);
             if (npc.chatInfo != null && npc != null)
-                npc.chatInfo.b(a, npc.x, npc.y - npc.atb - Dialogs.dj, npc.cdir);
+                npc.chatInfo.Paint(a, npc.x, npc.y - npc.atb - Dialogs.dj, npc.cdir);
         }
         for (int i = 0; i < characters.Count(); i++)
         {
@@ -181,10 +181,10 @@ public partial class GameScene : BaseScreen, IValueStore
             {
             }
             if (character != null && character.chatInfo != null)
-                character.chatInfo.b(a, character.x, character.y - character.atb, character.cdir);
+                character.chatInfo.Paint(a, character.x, character.y - character.atb, character.cdir);
         }
         if (Player.GetMyCharacter().chatInfo != null)
-            Player.GetMyCharacter().chatInfo.b(a, Player.GetMyCharacter().x, Player.GetMyCharacter().y - Player.GetMyCharacter().atb, Player.GetMyCharacter().cdir);
+            Player.GetMyCharacter().chatInfo.Paint(a, Player.GetMyCharacter().x, Player.GetMyCharacter().y - Player.GetMyCharacter().atb, Player.GetMyCharacter().cdir);
         au.u(a);
         for (int i = 0; i < GameState.backgrounds.Count(); i++)
         {
@@ -197,10 +197,10 @@ public partial class GameScene : BaseScreen, IValueStore
         {
             if (percentMabu != 100)
             {
-                int barWidth = percentMabu * Graphics.GetImageWidth(im) / 100;
-                a.DrawImage(im, GameState.mapWidth / 2 - Graphics.GetImageWidth(im) / 2, 220, 0);
-                a.SetClip(GameState.mapWidth / 2 - Graphics.GetImageWidth(im) / 2, 220, barWidth, 10);
-                a.DrawImage(ij, GameState.mapWidth / 2 - Graphics.GetImageWidth(im) / 2, 220, 0);
+                int barWidth = percentMabu * Graphics.GetImageWidth(mabuBarImage) / 100;
+                a.DrawImage(mabuBarImage, GameState.mapWidth / 2 - Graphics.GetImageWidth(mabuBarImage) / 2, 220, 0);
+                a.SetClip(GameState.mapWidth / 2 - Graphics.GetImageWidth(mabuBarImage) / 2, 220, barWidth, 10);
+                a.DrawImage(mabuBarFillImage, GameState.mapWidth / 2 - Graphics.GetImageWidth(mabuBarImage) / 2, 220, 0);
                 a.SetClip(0, 0, Dialogs.screenWidth, Dialogs.screenHeight);
             }
             if (mabuEff)
@@ -274,7 +274,7 @@ public partial class GameScene : BaseScreen, IValueStore
                     a.SetClip(barX - 25, barY - 110, freezeBarValue, 4);
                     a.FillRect(barX - 25, barY - 110, 50, 4);
                     a.SetClip(0, 0, 3000, 3000);
-                    Messenger.adt.l(a, StringDecryptor.Decrypt("", 62110), barX, barY - 112 + 10, 2, Messenger.aa);
+                    Messenger.adt.DrawString(a, StringDecryptor.Decrypt("", 62110), barX, barY - 112 + 10, 2, Messenger.aa);
                 }
             }
             if (Player.GetMyCharacter().isFusion)
@@ -346,21 +346,21 @@ public partial class GameScene : BaseScreen, IValueStore
                                 leftRows -= statusIcons.Count();
                             if (leftCount <= leftRows)
                             {
-                                Messenger.an.l(a, member.cName, 20, listTop - 12 + leftCount * 12, Messenger.acv, Messenger.ak);
+                                Messenger.an.DrawString(a, member.cName, 20, listTop - 12 + leftCount * 12, Messenger.AlignLeft, Messenger.ak);
                                 member.ch(a, 10, listTop + leftCount * 12 - 5);
                                 leftCount++;
                             }
                         }
                         else if (member.bz() && member.x > Player.GetMyCharacter().x && rightCount <= maxRows)
                         {
-                            Messenger.an.l(a, member.cName, Dialogs.screenWidth - 25, listTop - 12 + rightCount * 12, Messenger.acw, Messenger.ak);
+                            Messenger.an.DrawString(a, member.cName, Dialogs.screenWidth - 25, listTop - 12 + rightCount * 12, Messenger.AlignRight, Messenger.ak);
                             member.ch(a, Dialogs.screenWidth - 15, listTop + rightCount * 12 - 5);
                             rightCount++;
                         }
                     }
                 }
             }
-            ChatPanel.GetInstance().k(a);
+            ChatPanel.GetInstance().Paint(a);
             if (jm && !Dialogs.panel.isShow && Dialogs.gameTick % 4 == 0)
                 a.DrawImage(Actor.akf, cmdMenu.x + 15, cmdMenu.y + 30, Graphics.aee | Graphics.adz);
             if (isSuperPower)
@@ -403,12 +403,12 @@ public partial class GameScene : BaseScreen, IValueStore
             if (eg.oe == 1)
             {
                 long time = Clock.CurrentTimeMillis() + timeOffset;
-                Messenger.adt.l(a, TimeFormatter.Format(time), 10, Dialogs.screenHeight - 65, 0, Messenger.aa);
+                Messenger.adt.DrawString(a, TimeFormatter.Format(time), 10, Dialogs.screenHeight - 65, 0, Messenger.aa);
             }
             if (!oy.Equals(string.Empty))
             {
                 for (int i = 0; i < bac.Length; i++)
-                    Messenger.adt.l(a, bac[i], 5, 85 + i * 18, 0, Messenger.aa);
+                    Messenger.adt.DrawString(a, bac[i], 5, 85 + i * 18, 0, Messenger.aa);
             }
         }
     }
@@ -420,8 +420,8 @@ public partial class GameScene : BaseScreen, IValueStore
             for (int i = 0; i < winnumber.Length; i++)
                 numbers = numbers + randomNumber[i] + StringDecryptor.Decrypt("", 59430);
             df.g(a, 20, 45, 95, 35, 16777215, false);
-            Messenger.aa.h(a, eg.i, 68, 50, 2);
-            Messenger.aa.h(a, numbers, 68, 65, 2);
+            Messenger.aa.DrawString(a, eg.i, 68, 50, 2);
+            Messenger.aa.DrawString(a, numbers, 68, 65, 2);
         }
     }
     private void ShowFocusEffect(IMetricSource target)
@@ -471,7 +471,7 @@ public partial class GameScene : BaseScreen, IValueStore
     private void DrawExitArrows(Graphics a)
     {
         int offset = 10;
-        dz task = Player.GetMyCharacter().taskMaint;
+        TaskInfo task = Player.GetMyCharacter().taskMaint;
         if (task != null && task.taskId == 0 && (task.index != 1 && task.index < 6 || task.index == 0))
             return;
         for (int i = 0; i < GameState.exits.Count(); i++)

@@ -553,7 +553,7 @@ public class RewardScene : BaseScreen
 		if (selected >= this.ticketCount && money < this.pricePerPiece * (selected + 1 - this.ticketCount))
 		{
 			string message = eg.e + StringDecryptor.Decrypt("挿茯Ī歭涷凙婃厝匔䏱", 63679) + ((this.currencyType != 0) ? eg.fa : eg.ez);
-			GameScene.ie.i(message, 0);
+			GameScene.messageDisplay.Show(message, 0);
 			return;
 		}
 		this.selectedIndex = index;
@@ -607,7 +607,7 @@ public class RewardScene : BaseScreen
 			{
 				if (this.pieces[i].isPaint)
 				{
-					dt.i(g, this.pieces[i].idImg, this.pieces[i].x, this.pieces[i].y, 0, Graphics.aea | Graphics.adz);
+					SmallImage.Draw(g, this.pieces[i].idImg, this.pieces[i].x, this.pieces[i].y, 0, Graphics.aea | Graphics.adz);
 				}
 			}
 			if (this.isBeamShown)
@@ -634,12 +634,12 @@ public class RewardScene : BaseScreen
 			g.FillRect(barX, barY - 15, barWidth, 15);
 			g.DrawImage(fo.xuIcon, barX + 11, barY - 7, 3);
 			g.DrawImage(fo.luongIcon, barX + 90, barY - 8, 3);
-			Messenger.adw.l(g, Player.GetMyCharacter().xu + string.Empty, barX + 24, barY - 13, Messenger.acv, Messenger.ak);
-			Messenger.adw.l(g, Player.GetMyCharacter().luong + string.Empty, barX + 100, barY - 13, Messenger.acv, Messenger.ak);
+			Messenger.adw.DrawString(g, Player.GetMyCharacter().xu + string.Empty, barX + 24, barY - 13, Messenger.AlignLeft, Messenger.ak);
+			Messenger.adw.DrawString(g, Player.GetMyCharacter().luong + string.Empty, barX + 100, barY - 13, Messenger.AlignLeft, Messenger.ak);
 			g.DrawImage(fo.luongKhoaIcon, barX + 150, barY - 7, 3);
-			Messenger.adw.l(g, Player.GetMyCharacter().luongKhoa + string.Empty, barX + 160, barY - 13, Messenger.acv, Messenger.ak);
+			Messenger.adw.DrawString(g, Player.GetMyCharacter().luongKhoa + string.Empty, barX + 160, barY - 13, Messenger.AlignLeft, Messenger.ak);
 			g.DrawImage(fo.ticketIcon, barX + 200, barY - 7, 3);
-			Messenger.adw.l(g, this.ticketCount + string.Empty, barX + 210, barY - 13, Messenger.acv, Messenger.ak);
+			Messenger.adw.DrawString(g, this.ticketCount + string.Empty, barX + 210, barY - 13, Messenger.AlignLeft, Messenger.ak);
 			if (this.state < 4)
 			{
 				int costWidth = barWidth / 2 + 20;
@@ -655,27 +655,27 @@ public class RewardScene : BaseScreen
 					g.DrawImage(fo.luongKhoaIcon, costX + 21, barY + 7, 3);
 					g.DrawImage(fo.luongIcon, costX + 18, barY + 7, 3);
 				}
-				Messenger.al.l(g, StringDecryptor.Decrypt("壘䒅", 63244) + this.totalCost, costX + 30, barY + 2, Messenger.acv, Messenger.ak);
+				Messenger.al.DrawString(g, StringDecryptor.Decrypt("壘䒅", 63244) + this.totalCost, costX + 30, barY + 2, Messenger.AlignLeft, Messenger.ak);
 				g.DrawImage(fo.ticketIcon, costX + 80, barY + 7, 3);
-				Messenger.al.l(g, StringDecryptor.Decrypt("壘䒅", 63244) + this.GetTicketPieces(), costX + 90, barY + 2, Messenger.acv, Messenger.ak);
+				Messenger.al.DrawString(g, StringDecryptor.Decrypt("壘䒅", 63244) + this.GetTicketPieces(), costX + 90, barY + 2, Messenger.AlignLeft, Messenger.ak);
 			}
-			g.DrawImage(GameScene.ho, RewardScene.buttonX[0], RewardScene.buttonY, 0);
+			g.DrawImage(GameScene.buttonImage, RewardScene.buttonX[0], RewardScene.buttonY, 0);
 			if (this.selectedButton == 0)
 			{
-				g.DrawImage(GameScene.hp, RewardScene.buttonX[0], RewardScene.buttonY, 0);
+				g.DrawImage(GameScene.buttonPressedImage, RewardScene.buttonX[0], RewardScene.buttonY, 0);
 			}
 			if (this.state < 3)
 			{
-				dt.i(g, 540, RewardScene.buttonX[0] + 14, RewardScene.buttonY + 14, 0, fw.g);
+				SmallImage.Draw(g, 540, RewardScene.buttonX[0] + 14, RewardScene.buttonY + 14, 0, fw.g);
 			}
 			else
 			{
 				g.DrawImage(RewardScene.openIcon, RewardScene.buttonX[0] + 14 - 10, RewardScene.buttonY + 14 - 10, 0);
 			}
-			g.DrawImage(GameScene.ho, RewardScene.buttonX[1], RewardScene.buttonY, 0);
+			g.DrawImage(GameScene.buttonImage, RewardScene.buttonX[1], RewardScene.buttonY, 0);
 			if (this.selectedButton == 1)
 			{
-				g.DrawImage(GameScene.hp, RewardScene.buttonX[1], RewardScene.buttonY, 0);
+				g.DrawImage(GameScene.buttonPressedImage, RewardScene.buttonX[1], RewardScene.buttonY, 0);
 			}
 			g.DrawImage(RewardScene.closeIcon, RewardScene.buttonX[1] + 14 - 10, RewardScene.buttonY + 14 - 10, 0);
 			if (this.state > 3)
@@ -684,7 +684,7 @@ public class RewardScene : BaseScreen
 				int rewardX = Dialogs.halfScreenWidth - this.rewardIds.Length * 30 / 2;
 				for (int i = 0; i < this.rewardIds.Length; i++)
 				{
-					dt.i(g, this.rewardIds[i], rewardX + 5 + i * 30, this.panelY + 10, 0, 0);
+					SmallImage.Draw(g, this.rewardIds[i], rewardX + 5 + i * 30, this.panelY + 10, 0, 0);
 				}
 			}
 		}

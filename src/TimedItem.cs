@@ -27,7 +27,7 @@ public class TimedItem {
 		for (int i = 0; i < TimedItem.Entries.Count(); i++) {
 			TimedItem entry = (TimedItem)TimedItem.Entries.ElementAt(i);
 			string str = StringDecryptor.Decrypt ("", 57437) + entry.name + StringDecryptor.Decrypt ("", 62013) + entry.delay + StringDecryptor.Decrypt ("", 58770);
-			Messenger.af.h(g, str, x, y, 0);
+			Messenger.af.DrawString(g, str, x, y, 0);
 			y += 10;
 		}
 	}

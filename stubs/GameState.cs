@@ -49,7 +49,7 @@ public class Actor
 {
 	public static GameImage akf = new GameImage("pointer");
 
-	public void c(Graphics g)
+	public void Paint(Graphics g)
 	{
 	}
 }
@@ -107,7 +107,7 @@ public class az
 {
 	public static ItemList t = new ItemList();
 
-	public void ez(Graphics g)
+	public void Paint(Graphics g)
 	{
 	}
 }
@@ -157,7 +157,7 @@ public class ChatPanel
 		return ChatPanel.instance;
 	}
 
-	public void k(Graphics g)
+	public void Paint(Graphics g)
 	{
 	}
 }
@@ -192,7 +192,7 @@ public class PanelPainter
 
 public class MessageDisplay
 {
-	public void i(string text, int type)
+	public void Show(string text, int type)
 	{
 		Console.WriteLine("info: " + text);
 	}

@@ -44,7 +44,7 @@ public class Player : IMetricSource
 
 	public IMetricSource itemFocus;
 
-	public dz taskMaint;
+	public TaskInfo taskMaint;
 
 	public Command cmdMenu;
 
@@ -186,7 +186,7 @@ public class Mob : IMetricSource
 
 public class ChatBubble
 {
-	public void b(Graphics g, int x, int y, int dir)
+	public void Paint(Graphics g, int x, int y, int dir)
 	{
 	}
 }

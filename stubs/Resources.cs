@@ -16,16 +16,16 @@ public class Messenger
 
 	public static Messenger ak = new Messenger();
 
-	public static int acv = 0;
+	public static int AlignLeft = 0;
 
-	public static int acw = 1;
+	public static int AlignRight = 1;
 
-	public void h(Graphics g, string text, int x, int y, int align)
+	public void DrawString(Graphics g, string text, int x, int y, int align)
 	{
 		g.DrawString(text, x, y);
 	}
 
-	public void l(Graphics g, string text, int x, int y, int align, Messenger border)
+	public void DrawString(Graphics g, string text, int x, int y, int align, Messenger border)
 	{
 		g.DrawString(text, x, y);
 	}
@@ -47,9 +47,9 @@ public class fo
 	public static GameImage luongKhoaIcon = new GameImage("icon luongKhoa");
 }
 
-public class dt
+public class SmallImage
 {
-	public static void i(Graphics g, int id, int x, int y, int transform, int anchor)
+	public static void Draw(Graphics g, int id, int x, int y, int transform, int anchor)
 	{
 		g.DrawImage(new GameImage("small " + id), x, y, anchor);
 	}

@@ -39,7 +39,7 @@ public class GameSceneTests : SceneTest
 		Assert.Same(mob, GameScene.GetMobByIndex(0));
 		Assert.Null(GameScene.FindMobById(8));
 		Assert.Null(GameScene.FindNpcOfCurrentType());
-		Player.GetMyCharacter().taskMaint = new dz { taskId = 2, index = 3, npcTemplateId = 5 };
+		Player.GetMyCharacter().taskMaint = new TaskInfo { taskId = 2, index = 3, npcTemplateId = 5 };
 		Assert.Same(npc, GameScene.FindNpcOfCurrentType());
 	}
 
@@ -50,7 +50,7 @@ public class GameSceneTests : SceneTest
 		Dialogs.gameTick = 5;
 		Assert.DoesNotContain("image arrow", Paint());
 
-		Player.GetMyCharacter().taskMaint = new dz { taskId = 2, index = 3, npcTemplateId = 7 };
+		Player.GetMyCharacter().taskMaint = new TaskInfo { taskId = 2, index = 3, npcTemplateId = 7 };
 		Assert.Contains("image arrow frame 0 transform 0 630,190", Paint());
 		Dialogs.gameTick = 4;
 		Assert.DoesNotContain("image arrow", Paint());
@@ -65,7 +65,7 @@ public class GameSceneTests : SceneTest
 		Assert.Contains("image arrow frame 0 transform 0 1164,268", frame);
 		Assert.Contains("image arrow frame 0 transform 2 36,268", frame);
 
-		Player.GetMyCharacter().taskMaint = new dz { taskId = 0, index = 3, npcTemplateId = -1 };
+		Player.GetMyCharacter().taskMaint = new TaskInfo { taskId = 0, index = 3, npcTemplateId = -1 };
 		Assert.DoesNotContain("image arrow", Paint());
 		Player.GetMyCharacter().taskMaint.index = 1;
 		Assert.Contains("image arrow", Paint());
